@@ -6,7 +6,6 @@ namespace Com.Chartboost.Sdk
 	         
 	using Android.Runtime;
 	using Android.Views;
-	using Java.Interop;
 	using Android.App;
 	using Android.Content;
 	using Android.OS;

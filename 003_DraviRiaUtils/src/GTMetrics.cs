@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using DraviRia.Utils;
-using Java.Util;
 using Android.Content;
 using Com.Flurry.Android;
 

@@ -4,7 +4,6 @@ using Android.OS;
 
 
 using Java.Lang;
-using Java.Util;
 using Android.Util;
 namespace FlurryAndroid
 {

@@ -13,7 +13,6 @@ using Microsoft.Xna.Framework.Media;
 using Microsoft.Xna.Framework.Graphics;
 using Staking_Claims;
 
-using Android.Provider;
 using Android.Gms.Ads;
 using Com.Chartboost.Sdk;
 

@@ -35,7 +35,7 @@ namespace Staking_Claims {
 		
 			// The button images come from FolderName, not Scalable_Folder.
 			m_btnReturnToMenu = new GTButton( m_content.Load<Texture2D>(SCGame.FolderName + "Buttons/back_button_UP"));
-            m_btnReturnToMenu.SetImage( m_content.Load<Texture2D>(SCGame.FolderName + "Buttons/back_button_DOWN"), GTButton.ButtonState.OVER);
+            m_btnReturnToMenu.SetImage( m_content.Load<Texture2D>(SCGame.FolderName + "Buttons/back_button_DOWN"), GTButton.ButtonState.Active);
             m_btnReturnToMenu.Position = new Vector3(45,48,2);
 
 			m_btnReturnToMenu.EvtClick += OnReturnButtonClick;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;
@@ -247,7 +246,7 @@ namespace Staking_Claims
 			
 			GTButton top_left_button = new GTButton (m_content.Load<Texture2D> ("Android_1024_600/Buttons/back_button_UP"));
 			
-			top_left_button.SetImage (m_content.Load<Texture2D> ("Android_1024_600/Buttons/back_button_DOWN"), GTButton.ButtonState.DOWN);
+			top_left_button.SetImage (m_content.Load<Texture2D> ("Android_1024_600/Buttons/back_button_DOWN"), GTButton.ButtonState.Active);
 			top_left_button.Position = new Vector3(45, 48, 2);
 			top_left_button.EvtClick+= new ButtonEventHandler(backToMenuButtonClick);
 			
@@ -318,7 +317,7 @@ namespace Staking_Claims
 		
 		mapSelect_nextButton= new GTButton(m_content.Load<Texture2D>("ScalableAssets/sharing assets/StakingClaims_ticButtom_up"));
 		
-		mapSelect_nextButton.SetImage(m_content.Load<Texture2D>("ScalableAssets/sharing assets/StakingClaims_ticButtom_down") , GTButton.ButtonState.DOWN);
+		mapSelect_nextButton.SetImage(m_content.Load<Texture2D>("ScalableAssets/sharing assets/StakingClaims_ticButtom_down") , GTButton.ButtonState.Active);
 		
 		
 		mapSelect_nextButton.Position=new Vector3(360,495,2);
@@ -328,7 +327,7 @@ namespace Staking_Claims
 		
 		mapSelect_generateLevelButton = new GTButton(m_content.Load<Texture2D>("ScalableAssets/sharing assets/retry_button_UP"));
 		
-		mapSelect_generateLevelButton.SetImage(m_content.Load<Texture2D>("ScalableAssets/sharing assets/retry_button_DOWN") , GTButton.ButtonState.DOWN);
+		mapSelect_generateLevelButton.SetImage(m_content.Load<Texture2D>("ScalableAssets/sharing assets/retry_button_DOWN") , GTButton.ButtonState.Active);
 
 		mapSelect_generateLevelButton.Position=new Vector3(576,495,2);
 
@@ -374,22 +373,22 @@ namespace Staking_Claims
 
 			// Initialize Buttons
 			btn_easyAI = new GTToggleButton(m_content.Load<Texture2D>("ScalableAssets/Difficulty/Level_select_Greenhorn_Menu_UP"));
-			btn_easyAI.SetImage(m_content.Load<Texture2D>("ScalableAssets/Difficulty/Level_select_Greenhorn_Menu_DOWN"), GTButton.ButtonState.DOWN);
+			btn_easyAI.SetImage(m_content.Load<Texture2D>("ScalableAssets/Difficulty/Level_select_Greenhorn_Menu_DOWN"), GTButton.ButtonState.Active);
 			btn_easyAI.Position = new Vector3((SCGame.ScreenWidth-btn_easyAI.Width)/2, 205, 2);
 			btn_easyAI.EvtClick += OnEasyAIClick;
 
 			btn_medAI = new GTToggleButton(m_content.Load<Texture2D>("ScalableAssets/Difficulty/Level_select_Cowboy_Menu_UP"));
-			btn_medAI.SetImage(m_content.Load<Texture2D>("ScalableAssets/Difficulty/Level_select_Cowboy_Menu_DOWN"), GTButton.ButtonState.DOWN);
+			btn_medAI.SetImage(m_content.Load<Texture2D>("ScalableAssets/Difficulty/Level_select_Cowboy_Menu_DOWN"), GTButton.ButtonState.Active);
 			btn_medAI.Position = new Vector3((SCGame.ScreenWidth-btn_medAI.Width)/2, 275, 2);
 			btn_medAI.EvtClick += OnMedAIClick;
 
 			btn_hardAI = new GTToggleButton(m_content.Load<Texture2D>("ScalableAssets/Difficulty/Level_select_Gunslinger_Menu_UP"));
-			btn_hardAI.SetImage(m_content.Load<Texture2D>("ScalableAssets/Difficulty/Level_select_Gunslinger_Menu_DOWN"), GTButton.ButtonState.DOWN);
+			btn_hardAI.SetImage(m_content.Load<Texture2D>("ScalableAssets/Difficulty/Level_select_Gunslinger_Menu_DOWN"), GTButton.ButtonState.Active);
 			btn_hardAI.Position = new Vector3((SCGame.ScreenWidth-btn_hardAI.Width)/2  + 6, 345, 2);
 			btn_hardAI.EvtClick += OnHardAIClick;
 
 			btn_brutalAI = new GTToggleButton(m_content.Load<Texture2D>("ScalableAssets/Difficulty/Level_select_Loco_Menu_UP"));
-			btn_brutalAI.SetImage(m_content.Load<Texture2D>("ScalableAssets/Difficulty/Level_select_Loco_Menu_DOWN"), GTButton.ButtonState.DOWN);
+			btn_brutalAI.SetImage(m_content.Load<Texture2D>("ScalableAssets/Difficulty/Level_select_Loco_Menu_DOWN"), GTButton.ButtonState.Active);
 			btn_brutalAI.Position = new Vector3((SCGame.ScreenWidth-btn_brutalAI.Width)/2, 420, 2);
 			btn_brutalAI.EvtClick += OnBrutalAIClick;
 
@@ -399,7 +398,7 @@ namespace Staking_Claims
 
 
 			btn_confirmAISelection= new GTButton(m_content.Load<Texture2D>("ScalableAssets/sharing assets/StakingClaims_ticButtom_up"));
-			btn_confirmAISelection.SetImage(m_content.Load<Texture2D>("ScalableAssets/sharing assets/StakingClaims_ticButtom_down") , GTButton.ButtonState.DOWN);
+			btn_confirmAISelection.SetImage(m_content.Load<Texture2D>("ScalableAssets/sharing assets/StakingClaims_ticButtom_down") , GTButton.ButtonState.Active);
 			// This position is relative to the confirm background image, because the button is
 			// added as its child. The button is centred in that image and then nudged by a fixed
 			// offset.

@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Com.Chartboost.Sdk;
-using Android.Service.Wallpaper;
 using Android.Content;
 using Microsoft.Xna.Framework.Media;
 
@@ -45,20 +44,20 @@ namespace Staking_Claims
 			m_logo.Position = new Vector3 ((float)((SCGame.ScreenWidth - m_logo.Width) / 2), 0, 1);
 
 			creditsButton = new GTButton(m_content.Load<Texture2D>("Android_1024_600/Frontend_home/frontend_credits_button_UP_001.png"));
-			creditsButton.SetImage(m_content.Load<Texture2D>("Android_1024_600/Frontend_home/frontend_credits_button_DOWN_001.png"), GTButton.ButtonState.DOWN);
+			creditsButton.SetImage(m_content.Load<Texture2D>("Android_1024_600/Frontend_home/frontend_credits_button_DOWN_001.png"), GTButton.ButtonState.Active);
 
             creditsButton.Position = new Vector3(900, 470, 1);
 
 			creditsButton.EvtClick += OnCreditsClick;  
 
 			button1P = new GTButton (m_content.Load<Texture2D>("ScalableAssets/frontend/StakingClaims_Frontend_sign1P"));
-			button1P.SetImage (m_content.Load<Texture2D>("ScalableAssets/frontend/StakingClaims_Frontend_sign1P_selected"), GTButton.ButtonState.DOWN);
+			button1P.SetImage (m_content.Load<Texture2D>("ScalableAssets/frontend/StakingClaims_Frontend_sign1P_selected"), GTButton.ButtonState.Active);
 			button1P.Position = new Vector3 (210, 350, 1);
 			button1P.EvtClick+=OnBtn1PClick;  
 
 
 			button2P = new GTButton (m_content.Load<Texture2D>("ScalableAssets/frontend/StakingClaims_Frontend_sign2P"));
-			button2P.SetImage (m_content.Load<Texture2D>("ScalableAssets/frontend/StakingClaims_Frontend_sign2P_selected"), GTButton.ButtonState.DOWN);
+			button2P.SetImage (m_content.Load<Texture2D>("ScalableAssets/frontend/StakingClaims_Frontend_sign2P_selected"), GTButton.ButtonState.Active);
 			button2P.Position = new Vector3 (560, 350, 1);
 			button2P.EvtClick+=OnBtn2PClick;  
 

@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;
 using DraviRia.Utils;
-using Android.Net;
 using Android.Content.PM;
 
 namespace Staking_Claims
@@ -71,13 +70,13 @@ namespace Staking_Claims
             backetBackGround2.Position = new Vector3(20, 477, 1);
 
 			GTButton menu = new GTButton(m_content.Load<Texture2D>("ScalableAssets/sharing assets/StakingClaims_ticButtom_up"));
-			menu.SetImage(m_content.Load<Texture2D>("ScalableAssets/sharing assets/StakingClaims_ticButtom_down"), GTButton.ButtonState.DOWN);
+			menu.SetImage(m_content.Load<Texture2D>("ScalableAssets/sharing assets/StakingClaims_ticButtom_down"), GTButton.ButtonState.Active);
 
             menu.Position = new Vector3((backetBackground.ScaledWidth - menu.Width) / 2 + 20, (backetBackground.ScaledHeight - menu.Height) / 2 + 10, 2);
 			menu.EvtClick += menuButtonClick;
 
 			GTButton retry = new GTButton(m_content.Load<Texture2D>("ScalableAssets/sharing assets/retry_button_UP"));
-			retry.SetImage(m_content.Load<Texture2D>("ScalableAssets/sharing assets/retry_button_DOWN"), GTButton.ButtonState.DOWN);
+			retry.SetImage(m_content.Load<Texture2D>("ScalableAssets/sharing assets/retry_button_DOWN"), GTButton.ButtonState.Active);
 
 			retry.Position = new Vector3 ((backetBackGround2.ScaledWidth - retry.Width) / 2 + 20, (backetBackGround2.ScaledHeight - retry.Height) / 2 + 10, 2);
 			retry.EvtClick += retryButtonClick;

@@ -3,7 +3,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -30,6 +29,8 @@ namespace Staking_Claims
         public static Vector3 Scale, ScaleAdAdjusted;
         public static bool IsTablet;
         public static int ScreenWidth, ScreenHeight;
+        public static string Scalable_Folder = "ScalableAssets/";
+        public static string FolderName = "Android_1024_600/";
 
         Texture2D AdBorder;
 

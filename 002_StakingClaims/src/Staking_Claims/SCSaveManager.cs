@@ -1,5 +1,4 @@
 using System;
-using Microsoft.Xna.Framework.Storage;
 
 using Android.App;
 using Android.Util;
@@ -7,7 +6,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Widget;
 using Android.Content;
-using Android.Preferences;
 
 namespace Staking_Claims
 {

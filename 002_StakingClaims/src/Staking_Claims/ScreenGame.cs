@@ -88,6 +88,8 @@ namespace Staking_Claims
         /// </summary>
         private static int currentPlayer = 0;
 
+        public static float ScalingFactor = 1;
+
         public static SCPlayer CurrentPlayer
         {
             get
@@ -537,7 +539,7 @@ namespace Staking_Claims
         {
             p_button.SetImage(m_content.Load<Texture2D>(p_norm), GTButton.ButtonState.Normal);
             p_button.SetImage(m_content.Load<Texture2D>(p_active), GTButton.ButtonState.Active);
-            p_button.SetImage(m_content.Load<Texture2D>(p_active), GTButton.ButtonState.Down);
+            p_button.SetImage(m_content.Load<Texture2D>(p_active), GTButton.ButtonState.Active);
             p_button.Width = m_content.Load<Texture2D>(p_active).Width;
             p_button.Enabled = true;
             p_button.Position = p_position;

@@ -88,7 +88,7 @@ namespace Staking_Claims
                 return;
             }
 
-            m_tutorialScreen.SetImage(m_screens[m_currentScreenNumber], GTButton.ButtonState.PRESSED);
+            m_tutorialScreen.SetImage(m_screens[m_currentScreenNumber], GTButton.ButtonState.Normal);
         }
 
         private void OnBtnClose(object sender, EventArgs e)

@@ -1,5 +1,4 @@
 using Android.Content;
-using Android.Media;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework;
