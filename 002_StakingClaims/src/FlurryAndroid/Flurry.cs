@@ -9,11 +9,9 @@ namespace FlurryAndroid
 {
 	public class Flurry
 	{
-        /// <summary>
-        /// Does nothing, so every analytics event passed in is discarded.
-        /// </summary>
         static public void LogEvent(string p_event)
         {
+            Com.Flurry.Android.FlurryAgent.LogEvent(p_event);
         }
     }
 

@@ -95,7 +95,7 @@ namespace Staking_Claims
             }
             for (int i = 0; i < availableEffects.Count; i++)
             {
-                if(availableEffects[i].Name == p_clipName)
+                if(System.IO.Path.GetFileName(availableEffects[i].Name) == p_clipName)
                 {
                     playingEffects.Add(new audioClip(p_clipName, availableEffects[i]));
                     playingEffects[playingEffects.Count - 1].clip.Play();

@@ -366,7 +366,7 @@ namespace Staking_Claims
                                     // when it arrives, so owner must be a valid index into
                                     // ScreenGame.players.
                                     ScreenGame.players[valuesAtBirth.owner].m_gold++;
-                                    SCAudioManager.playEffect("sfx_coins_shaken_02");
+                                    SCAudioManager.playEffect("casey_coins_shaken_02");
                                     particleList[i].alive = false;
                                     continue;
                                 }

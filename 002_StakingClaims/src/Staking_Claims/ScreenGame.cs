@@ -399,11 +399,11 @@ namespace Staking_Claims
             {
                 if (random.NextDouble() > .5)
                 {
-                    SCAudioManager.playEffect("sfx_gust_of_wind_01");
+                    SCAudioManager.playEffect("robin_gust_of_wind_01");
                 }
                 else
                 {
-                    SCAudioManager.playEffect("sfx_vulture_03");
+                    SCAudioManager.playEffect("casey_vulture_03");
                 }
                 // Next(4, 10) excludes 10, so the next sound comes 4 to 9 whole seconds later.
                 nextRandomSoundEffectTime = (float)p_gametime.TotalGameTime.TotalSeconds + random.Next(4, 10);
@@ -836,7 +836,7 @@ namespace Staking_Claims
                     if (grid.IsFinished() && SCParticleSystem.GoldInSystem() == false)
                     {
                         SCAudioManager.StopMusic();
-                        SCAudioManager.playEffect("sfx_positive_banjo_01");
+                        SCAudioManager.playEffect("robin_positive_banjo_01");
 
                         Dictionary<String, String> eventParams = new System.Collections.Generic.Dictionary<String, String>();
                         eventParams["AI Level"] = players[1].IsHuman() == false ? SCAI.difficulty.ToString() : "Human"; 
