@@ -110,14 +110,19 @@ public class GameRulesTests
 		Assert.False(grid.IsFinished());
 	});
 
-	[Fact]
-	public void ComputerTakesASquareWhenItCanAndDrawsItsLineOverTime() => Do(() =>
+	/// <summary>A match of red against the computer (blue) on p_level's board.</summary>
+	static (SCAI, SCPlayer, SCPlayer, SCGrid) AgainstTheComputer(SCLevel p_level)
 	{
 		SCAI ai = new SCAI();
 		SCPlayer red = new SCPlayer(Color.Red), blue = new SCPlayer(Color.Blue, ai);
-		SCLevel level = Level(3, 2, 1, 1, 1, 1, 1, 1);
-		ScreenGame.setGameValues(level, new List<SCPlayer> { red, blue });
-		SCGrid grid = Grid(level);
+		ScreenGame.setGameValues(p_level, new List<SCPlayer> { red, blue });
+		return (ai, red, blue, Grid(p_level));
+	}
+
+	[Fact]
+	public void ComputerTakesASquareWhenItCanAndDrawsItsLineOverTime() => Do(() =>
+	{
+		(SCAI ai, SCPlayer red, SCPlayer blue, SCGrid grid) = AgainstTheComputer(Level(3, 2, 1, 1, 1, 1, 1, 1));
 		Between(grid, 0, 1).PutDown(red, Time(1, 0.016));
 		SCAI.difficulty = SCAI.EASY;
 		blue.PlayMove(grid, Time(1, 0.5));
@@ -138,11 +143,7 @@ public class GameRulesTests
 	[Fact]
 	public void ComputerOnTheHardestLevelTakesAnyFreeSquareAndHandsNoneOverWhenItNeedNot() => Do(() =>
 	{
-		SCAI ai = new SCAI();
-		SCPlayer red = new SCPlayer(Color.Red), blue = new SCPlayer(Color.Blue, ai);
-		SCLevel level = Level(3, 2, 1, 1, 1, 1, 1, 1);
-		ScreenGame.setGameValues(level, new List<SCPlayer> { red, blue });
-		SCGrid grid = Grid(level);
+		(SCAI ai, SCPlayer red, SCPlayer blue, SCGrid grid) = AgainstTheComputer(Level(3, 2, 1, 1, 1, 1, 1, 1));
 		SCAI.difficulty = SCAI.BRUTAL;
 
 		// Every line but 1-4 leaves a corner square one side from closing.
@@ -158,11 +159,7 @@ public class GameRulesTests
 	[Fact]
 	public void ComputerForcedToHandASquareOverOnTheHarderLevelsHandsOneWithoutGold() => Do(() =>
 	{
-		SCAI ai = new SCAI();
-		SCPlayer red = new SCPlayer(Color.Red), blue = new SCPlayer(Color.Blue, ai);
-		SCLevel level = Level(2, 2, 1, 1, 1, 1);
-		ScreenGame.setGameValues(level, new List<SCPlayer> { red, blue });
-		SCGrid grid = Grid(level);
+		(SCAI ai, SCPlayer red, SCPlayer blue, SCGrid grid) = AgainstTheComputer(Level(2, 2, 1, 1, 1, 1));
 		for (int i = 0; i < 4; i++)
 			Set(grid.Squares[i], "m_goldValue", i == 0 ? 3 : 0);
 		SCAI.difficulty = SCAI.BRUTAL;

@@ -172,7 +172,7 @@ public class MatchTests
 		Assert.Same(level, ScreenGame.level);
 		Assert.NotSame(before, Grid(screen));
 		Assert.True(ScreenGame.players.All(p => p.m_score == 0 && p.m_gold == 0));
-		Assert.Empty(SCGrid.Lines.Where(l => l.IsPutDown));
+		Assert.DoesNotContain(SCGrid.Lines, l => l.IsPutDown);
 
 		Tap(Button(screen, "toggleMusic"));
 		Assert.False(SCAudioManager.FXEnabled);

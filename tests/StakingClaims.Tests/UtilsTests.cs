@@ -44,6 +44,14 @@ public class UtilsTests
 		a.EvtClick += (s, e) => said.Add("a click");
 		b.EvtClick += (s, e) => said.Add("b click");
 
+		void Touches(int p_id, float p_pressX, float p_releaseX)
+		{
+			Touch(p_id, TouchLocationState.Pressed, new Vector2(p_pressX, 50));
+			GTInput.Update(root);
+			Touch(p_id, TouchLocationState.Released, new Vector2(p_releaseX, 50));
+			GTInput.Update(root);
+		}
+
 		Touch(1, TouchLocationState.Pressed, new Vector2(50, 50));
 		GTInput.Update(root);
 		Assert.Equal(GTButton.ButtonState.Active, a.getState());
@@ -53,26 +61,17 @@ public class UtilsTests
 		Assert.Equal(GTButton.ButtonState.Normal, a.getState());
 
 		said.Clear();
-		Touch(2, TouchLocationState.Pressed, new Vector2(50, 50));
-		GTInput.Update(root);
-		Touch(2, TouchLocationState.Released, new Vector2(250, 50));
-		GTInput.Update(root);
+		Touches(2, 50, 250);
 		Assert.Equal(new[] { "a down", "a up" }, said);
 
 		said.Clear();
 		a.Active = false;
-		Touch(3, TouchLocationState.Pressed, new Vector2(50, 50));
-		GTInput.Update(root);
-		Touch(3, TouchLocationState.Released, new Vector2(50, 50));
-		GTInput.Update(root);
+		Touches(3, 50, 50);
 		Assert.Empty(said);
 		Assert.Equal(GTButton.ButtonState.Disabled, a.getState());
 
 		b.Enabled = false;
-		Touch(4, TouchLocationState.Pressed, new Vector2(250, 50));
-		GTInput.Update(root);
-		Touch(4, TouchLocationState.Released, new Vector2(250, 50));
-		GTInput.Update(root);
+		Touches(4, 250, 250);
 		Assert.Empty(said);
 	});
 
