@@ -54,24 +54,24 @@ namespace ChartboostJava
 		void cacheInterstitial() { cacheInterstitial(null); }
 
 		[Register("cacheInterstitial", "(Ljava/lang/String;)V", "")]
-		void cacheInterstitial(string p_location) { Say("cacheInterstitial " + Location(p_location)); FailInterstitial(p_location); }
+		void cacheInterstitial(string p_location) { FailInterstitial("cacheInterstitial", p_location); }
 
 		[Register("showInterstitial", "()V", "")]
 		void showInterstitial() { showInterstitial(null); }
 
 		[Register("showInterstitial", "(Ljava/lang/String;)V", "")]
-		void showInterstitial(string p_location) { Say("showInterstitial " + Location(p_location)); FailInterstitial(p_location); }
+		void showInterstitial(string p_location) { FailInterstitial("showInterstitial", p_location); }
 
 		[Register("cacheMoreApps", "()V", "")]
-		void cacheMoreApps() { Say("cacheMoreApps"); FailMoreApps(); }
+		void cacheMoreApps() { FailMoreApps("cacheMoreApps"); }
 
 		[Register("showMoreApps", "()V", "")]
-		void showMoreApps() { Say("showMoreApps"); FailMoreApps(); }
+		void showMoreApps() { FailMoreApps("showMoreApps"); }
 
 		[Register("showMoreAppsData", "(Lcom/chartboost/sdk/Chartboost$CBAPIResponseCallback;)V", "")]
 		void showMoreAppsData(object p_callback)
 		{
-			Say("showMoreAppsData");
+			Say("showMoreAppsData: no ad network, failed to load");
 			if (p_callback != null)
 				JNIEnv.CallJava(p_callback, "onFailure", "(Ljava/lang/String;)V", "no ad network");
 		}
@@ -198,16 +198,17 @@ namespace ChartboostJava
 			Console.WriteLine("Chartboost: " + p_what);
 		}
 
-		void FailInterstitial(string p_location)
+		/// <summary>Says what was asked and that it failed to load, and tells the delegate.</summary>
+		void FailInterstitial(string p_asked, string p_location)
 		{
-			Say("no ad network, interstitial " + Location(p_location) + " failed to load");
+			Say(p_asked + " " + Location(p_location) + ": no ad network, failed to load");
 			if (m_delegate != null)
 				JNIEnv.CallJava(m_delegate, "didFailToLoadInterstitial", "(Ljava/lang/String;)V", Location(p_location));
 		}
 
-		void FailMoreApps()
+		void FailMoreApps(string p_asked)
 		{
-			Say("no ad network, more apps failed to load");
+			Say(p_asked + ": no ad network, failed to load");
 			if (m_delegate != null)
 				JNIEnv.CallJava(m_delegate, "didFailToLoadMoreApps", "()V");
 		}
