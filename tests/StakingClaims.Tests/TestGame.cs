@@ -86,31 +86,26 @@ static class TestGame
 		Tap(p_node.Bounds.Center.ToVector2());
 	}
 
-	public static object Get(object p_target, string p_field)
+	/// <summary>The field p_field of p_target's type or a base type; a Type as p_target names a static field.</summary>
+	static FieldInfo Field(object p_target, string p_field)
 	{
-		Type type = p_target as Type ?? p_target.GetType();
-		for (; type != null; type = type.BaseType)
+		for (Type type = p_target as Type ?? p_target.GetType(); type != null; type = type.BaseType)
 		{
 			FieldInfo field = type.GetField(p_field, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
 			if (field != null)
-				return field.GetValue(p_target is Type ? null : p_target);
+				return field;
 		}
 		throw new MissingFieldException(p_field);
 	}
 
+	public static object Get(object p_target, string p_field)
+	{
+		return Field(p_target, p_field).GetValue(p_target is Type ? null : p_target);
+	}
+
 	public static void Set(object p_target, string p_field, object p_value)
 	{
-		Type type = p_target as Type ?? p_target.GetType();
-		for (; type != null; type = type.BaseType)
-		{
-			FieldInfo field = type.GetField(p_field, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
-			if (field != null)
-			{
-				field.SetValue(p_target is Type ? null : p_target, p_value);
-				return;
-			}
-		}
-		throw new MissingFieldException(p_field);
+		Field(p_target, p_field).SetValue(p_target is Type ? null : p_target, p_value);
 	}
 
 	public static GTScreen Screen(string p_id)
