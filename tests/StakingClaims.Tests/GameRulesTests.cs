@@ -57,6 +57,11 @@ public class GameRulesTests
 						open.Push(ny * 11 + nx);
 			}
 			Assert.Equal(level.ActiveTiles, reached.Count);
+
+			// A hole picked on a cell that is already a hole is picked again, so each one asked for is made.
+			SCLevel holed = SCLevel.Generate(11, 7, 4, 0);
+			Assert.Equal(4, holed.Data.Count(v => v == 0));
+			Assert.Equal(73, holed.ActiveTiles);
 		}
 	}
 
@@ -78,6 +83,10 @@ public class GameRulesTests
 		Assert.Equal(new[] { 2, 3, 1, 2, 2, 0 }, grid.Squares.Select(s => s.Lines.Count));
 		Assert.All(grid.Points, p => Assert.Contains(p.Squares, s => !s.IsBlocker()));
 		Assert.DoesNotContain(grid.Points, p => p.Position == new Vector3(240, 160, 0));
+
+		// A blocker in the first column has no left neighbour: it joins neither the blocker above nor the row above's last.
+		SCGrid column = Grid(Level(3, 2, 0, 1, 0, 0, 1, 1));
+		Assert.Equal(new[] { 1, 1, 1 }, new[] { 0, 2, 3 }.Select(i => column.Squares[i].BlockType));
 	});
 
 	[Fact]

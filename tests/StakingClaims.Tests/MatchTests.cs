@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using DraviRia.Utils;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Media;
@@ -110,6 +111,37 @@ public class MatchTests
 		Assert.Equal("gameScreen", Scene);
 		Assert.Same(Get(select, "m_level"), ScreenGame.level);
 		Assert.False(ScreenGame.players[1].IsHuman());
+
+		// Left on the difficulty choice, the screen starts a match of two humans at once and shows the map next time.
+		SCGame.setScene("LevelSelect");
+		Tap((GTNode)Get(select, "mapSelect_nextButton"));
+		SCGame.setScene("Menu");
+		Tap((GTNode)Get(Screen("Menu"), "button2P"));
+		Assert.Equal("gameScreen", Scene);
+		GTNode top = (GTNode)Get(select, "TMNode");
+		Assert.Contains(mapScreen, top.Children);
+		Assert.DoesNotContain((GTNode)Get(select, "dificultyScreenNode"), top.Children);
+	});
+
+	[Fact]
+	public void OnATallerScreenTheScreensLeaveTheWoodBarItsOwnHeight() => Do(() =>
+	{
+		Vector3 scale = SCGame.Scale;
+		int height = SCGame.graphics.PreferredBackBufferHeight;
+		MethodInfo load = typeof(SCGame).GetMethod("LoadContent", BindingFlags.Instance | BindingFlags.NonPublic);
+		SCGame.Scale = new Vector3(1, 2, 1);
+		SCGame.graphics.PreferredBackBufferHeight = 1200;
+		try
+		{
+			load.Invoke(TheGame, null);
+			Assert.Equal(1 - TheGame.Content.Load<Microsoft.Xna.Framework.Graphics.Texture2D>("IOS/wood_bar").Height / 1200f, SCGame.ScaleAdAdjusted.Y);
+		}
+		finally
+		{
+			SCGame.Scale = scale;
+			SCGame.graphics.PreferredBackBufferHeight = height;
+			load.Invoke(TheGame, null);
+		}
 	});
 
 	[Fact]

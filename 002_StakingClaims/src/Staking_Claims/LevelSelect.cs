@@ -421,7 +421,8 @@ namespace Staking_Claims
 
 		/// <summary>
 		/// While the difficulty screen is showing, the match starts automatically when no player
-		/// has an m_AI object. The state is reset to mapSelect first, so this happens only once.
+		/// has an m_AI object. The state and the map screen are restored first, so this happens only
+		/// once and a later visit shows map selection.
 		/// </summary>
 		public override void Update (GameTime p_gameTime)
 		{
@@ -442,6 +443,8 @@ namespace Staking_Claims
 				{
 					ScreenGame.setGameValues( m_level, MenuScreen.players );
 					ScreenState = screenState.mapSelect;
+					TMNode.RemoveChild(dificultyScreenNode);
+					TMNode.AddChild(mapScreenNode);
 					SCGame.setScene("gameScreen");
 				}
 					break;

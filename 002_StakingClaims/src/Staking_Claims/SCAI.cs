@@ -206,8 +206,9 @@ namespace Staking_Claims
 
 			if (tick >= 1.0f) {
 				tick = 0;
-				// The line is added to SCGrid.Lines before PutDown runs.
-				SCGrid.Lines.Add (currentLine);
+				// The line is added to SCGrid.Lines before PutDown runs, unless it is already there.
+				if (!SCGrid.Lines.Contains (currentLine))
+					SCGrid.Lines.Add (currentLine);
 				currentLine.PutDown (p_player, p_gameTime);
 				currentLine = null;
 			} else {

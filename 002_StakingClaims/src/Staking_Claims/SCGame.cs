@@ -68,9 +68,9 @@ namespace Staking_Claims
 
             AdBorder = Content.Load<Texture2D>("IOS/wood_bar");
 
-            // Shrink factor that leaves room for the wood bar, e.g. bar 60, buffer height 960,
-            // Scale.Y 2: 1 - 60/1920 = 0.96875. It needs AdBorder loaded first.
-            float scale = 1 - ((float)AdBorder.Height / (graphics.PreferredBackBufferHeight * Scale.Y));
+            // Shrink factor that leaves room for the wood bar, e.g. bar 60, buffer height 960
+            // (which already includes Scale.Y): 1 - 60/960 = 0.9375. It needs AdBorder loaded first.
+            float scale = 1 - ((float)AdBorder.Height / graphics.PreferredBackBufferHeight);
 
             ScaleAdAdjusted = new Vector3(scale, scale, 1);
 

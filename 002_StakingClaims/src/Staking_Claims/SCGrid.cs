@@ -139,13 +139,13 @@ namespace Staking_Claims
             CreateLines();
 
             
-            // Dots with no line are dropped. Removing at i without stepping back skips the next
-            // dot in the list.
+            // Dots with no line are dropped. After a removal i steps back, so the next dot in the
+            // list is checked too.
             for (int i = 0; i < m_points.Count; i++)
             {
                 if (m_points[i].Lines.Count <= 0)
                 {
-                    m_points.RemoveAt(i);
+                    m_points.RemoveAt(i--);
                 }
             }
         }
@@ -304,11 +304,11 @@ namespace Staking_Claims
             if (p_y != 0)
             {
                 SCSquare l_above = m_squares[(p_y - 1) * m_squaresX + (p_x)];
-                // When x is 0 this index falls into the previous row; when x is 0 and y is 1 it is
-                // -1, which is out of range.
+                // When x is 0 this index falls into the previous row, so it is used only when x is
+                // not 0.
                 SCSquare l_left = m_squares[(p_y) * m_squaresX + (p_x - 1)];
 
-                if (l_above.IsBlocker() && l_above.BlockType == 1 && l_left.IsBlocker() && l_left.BlockType != 3)
+                if (p_x != 0 && l_above.IsBlocker() && l_above.BlockType == 1 && l_left.IsBlocker() && l_left.BlockType != 3)
                 {
                     l_above.SetBlockImage(2);
 
@@ -326,7 +326,7 @@ namespace Staking_Claims
                             l_leftTop.SetBlockImage(4);
 
                             // squares that were part of a previous double size block are reset to the single image
-                            if(p_y * m_squaresX + (p_x - 2) > 0)
+                            if(p_x > 1)
                             {
                                 SCSquare l_leftLeft = m_squares[p_y * m_squaresX + (p_x - 2)];
                                 if(l_leftLeft.BlockType == 3 || l_leftLeft.BlockType == 4)
@@ -344,7 +344,7 @@ namespace Staking_Claims
                                 }
                             }
 
-                            if((p_y - 2) * m_squaresX + (p_x - 1) > 0)
+                            if((p_y - 2) * m_squaresX + (p_x - 1) >= 0)
                             {
                                 SCSquare l_topLeft = m_squares[(p_y - 2) * m_squaresX + (p_x - 1)];
                                 if(l_topLeft.BlockType == 2 || l_topLeft.BlockType == 4)
@@ -353,7 +353,7 @@ namespace Staking_Claims
                                 }
                             }
 
-                            if((p_y - 1)*m_squaresX + (p_x - 2) > 0)
+                            if(p_x > 1)
                             {
                                 SCSquare l_leftLeft = m_squares[(p_y - 1) * m_squaresX + (p_x - 2)];
                                 if(l_leftLeft.BlockType == 3 || l_leftLeft.BlockType == 4)

@@ -76,6 +76,13 @@ namespace Staking_Claims
                     y = r.Next(0, p_height-1);
                 }
 
+                // A cell that is already a hole is picked again.
+                if (level.Data[y * p_width + x] == 0 && emergency < 1000)
+                {
+                    i--;
+                    continue;
+                }
+
                 level.Data[y * p_width + x] = 0;
                 level.ActiveTiles--;
 

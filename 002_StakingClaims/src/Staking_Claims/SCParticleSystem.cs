@@ -165,7 +165,8 @@ namespace Staking_Claims
                         // Direction from its origin.
                         valuesAtBirth.Position = (0.5f * valuesAtBirth.Accelaration * remPercentF) + (valuesAtBirth.Direction * remPercentF) + valuesAtBirth.OrginalPosition;
                         float remPercent = 1 - remPercentF;
-                        valuesAtBirth.ModColor = valuesAtBirth.startColor;
+                        // The colour is premultiplied, so it fades together with alpha.
+                        valuesAtBirth.ModColor = valuesAtBirth.startColor * remPercent;
                         // Alpha fades linearly with age, e.g. at half its life A = 255 - 127.5 =
                         // 127.
                         valuesAtBirth.ModColor.A = (byte)(255f - (255f * remPercentF));
@@ -410,7 +411,7 @@ namespace Staking_Claims
                 {
                     if (particleList[i].Type == ParticleData.type.firework)
                     {
-                        p_spritebatch.Draw(goldSparkleTex, particleList[i].Position, null, Color.White, 0, new Vector2(fireworkTex.Width / 2, fireworkTex.Height / 2), particleList[i].Scaling * 1.5f, SpriteEffects.None, 0.0f);
+                        p_spritebatch.Draw(fireworkTex, particleList[i].Position, null, particleList[i].ModColor, 0, new Vector2(fireworkTex.Width / 2, fireworkTex.Height / 2), particleList[i].Scaling * 1.5f, SpriteEffects.None, 0.0f);
                     }
                 }
             }
@@ -432,7 +433,8 @@ namespace Staking_Claims
                     {
                         for (int j = 0; j < particleList[i].subParticles.Length; j++)
                         {
-                            p_spritebatch.Draw(goldDustTex, particleList[i].subParticles[j].Position, null, particleList[i].subParticles[j].ModColor, i, new Vector2(75, 75), particleList[i].subParticles[j].Scaling, SpriteEffects.None, 0.0f);
+                            if (particleList[i].subParticles[j].alive)
+                                p_spritebatch.Draw(goldDustTex, particleList[i].subParticles[j].Position, null, particleList[i].subParticles[j].ModColor, i, new Vector2(75, 75), particleList[i].subParticles[j].Scaling, SpriteEffects.None, 0.0f);
                         }
                     }
                 }

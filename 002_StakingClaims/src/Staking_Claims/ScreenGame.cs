@@ -307,11 +307,11 @@ namespace Staking_Claims
             ptList.CopyTo(ptArray, 0);
             BC.Bezier2D(ptArray, 100,result);
 
-            // i takes the values 1, 3, ..., 197, giving 99 Path entries. Each entry reads
-            // result[i+1] as X and result[i] as Y.
-            for (int i = 1; i != 199; i +=2)
+            // i takes the values 0, 2, ..., 198, giving 100 Path entries. Each entry reads
+            // result[i] as X and result[i+1] as Y.
+            for (int i = 0; i != 200; i +=2)
             {
-                Path.Add(new Vector2((float)result[i + 1], (float)result[i]));
+                Path.Add(new Vector2((float)result[i], (float)result[i + 1]));
             }
             currentLerp[0] = Path[0];
             currentLerp[1] = Path[1];
@@ -372,7 +372,7 @@ namespace Staking_Claims
 
             ActiveClouds[5].textureIndex = random.Next(0, CloudTextures.Length);
             ActiveClouds[5].speed = -.4f;
-            ActiveClouds[5].position = new Vector2(30 + CloudTextures[ActiveClouds[2].textureIndex].Width, 480);
+            ActiveClouds[5].position = new Vector2(30 + CloudTextures[ActiveClouds[4].textureIndex].Width, 480);
             ActiveClouds[5].box = CloudTextures[ActiveClouds[5].textureIndex].Bounds;
         }
         /// <summary>
@@ -513,7 +513,7 @@ namespace Staking_Claims
                         currentShadowLerp[1] = Path[pathIndex - 2];
                     }
                     currentLerp[0] = currentLerp[1];
-                    currentLerp[1] = Path[pathIndex];
+                    currentLerp[1] = Path[pathIndex + 1];
                 }
             }
 
