@@ -212,9 +212,8 @@ namespace DraviRia.Utils
 			if(!string.IsNullOrEmpty(Text) && Font != null)
 			{
 				Vector2 strSize = Font.MeasureString(Text);
-				// Centres the text using Scale as the box size, so this only lines up when Width
-				// and Height are 1.
-				p_spriteBatch.DrawString(Font, Text, new Vector2(Position.X + Scale.X / 2.0f - strSize.X / 2.0f, Position.Y + Scale.Y / 2.0f - strSize.Y / 2.0f), Color.Red);
+				// Centres the text in the button's box.
+				p_spriteBatch.DrawString(Font, Text, new Vector2(Bounds.X + Bounds.Width / 2.0f - strSize.X / 2.0f, Bounds.Y + Bounds.Height / 2.0f - strSize.Y / 2.0f), Color.Red);
 			}
 		}
 		

@@ -15,11 +15,13 @@ namespace DraviRia.Utils
 			Vector2 diff = p_end - p_start;
 			float rotation = (float)Math.Atan2(diff.Y, diff.X);
 			
+			// The origin is in texture pixels; half the texture's height centres the strip on the
+			// segment.
 			p_spriteBatch.Draw(p_texture, 
-				new Rectangle((int)p_start.X, (int)p_start.Y - p_width / 2, (int)diff.Length(), p_width),
+				new Rectangle((int)p_start.X, (int)p_start.Y, (int)diff.Length(), p_width),
 				null,
 				p_color,
-				rotation, new Vector2(0, p_width / 2), SpriteEffects.None, 0);
+				rotation, new Vector2(0, p_texture.Height / 2f), SpriteEffects.None, 0);
 		}
 	}
 }

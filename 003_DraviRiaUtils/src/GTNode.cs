@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
@@ -346,12 +347,9 @@ namespace DraviRia.Utils
 			if(!Enabled)
 				return;
 
-			// Sorts the child list in place each frame so a lower Z draws first and a higher Z
-			// ends up on top.
-			m_childNodes.Sort(delegate(GTNode a, GTNode b)
-			                  {
-			                  	return a.LocalPosition.Z.CompareTo(b.LocalPosition.Z);
-			                  });
+			// Sorts the child list each frame so a lower Z draws first and a higher Z ends up on
+			// top. The sort is stable, so children with the same Z keep the order they were added in.
+			m_childNodes = m_childNodes.OrderBy(delegate(GTNode a) { return a.LocalPosition.Z; }).ToList();
 			foreach(GTNode child in m_childNodes)
 			{
 				child.Draw(p_spriteBatch);

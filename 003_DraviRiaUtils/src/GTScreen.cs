@@ -46,12 +46,14 @@ namespace DraviRia.Utils
 		{}
 
 		/// <summary>
-		/// The content manager is disposed, so the screen cannot be started again after this.
+		/// The content manager and sprite batch are disposed, so the screen cannot be started again
+		/// after this.
 		/// </summary>
 		public virtual void End()
 		{
 			m_content.Unload();
 			m_content.Dispose();
+			m_spriteBatch.Dispose();
 		}
 		
 		public virtual void Resume()

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using DraviRia.Utils;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
 using Staking_Claims;
 using Xunit;
@@ -28,6 +30,23 @@ public class UtilsTests
 		child.RemoveFromParent();
 		Assert.Empty(parent.Children);
 		Assert.Equal(new Vector3(50, 25, 0), child.Position);
+
+		// Children draw lowest Z first, and those that share a Z keep their order from frame to frame.
+		List<GTNode> drawn = new List<GTNode>();
+		DrawnNode[] crowd = new DrawnNode[20];
+		for (int i = 0; i < crowd.Length; i++)
+			parent.AddChild(crowd[i] = new DrawnNode { Drawn = drawn, LocalPosition = new Vector3(0, 0, i == 0 ? 2 : 1) });
+		parent.Draw(null);
+		parent.Draw(null);
+		GTNode[] frame = crowd.Skip(1).Append(crowd[0]).ToArray();
+		Assert.Equal(frame.Concat(frame), drawn);
+	}
+
+	class DrawnNode : GTNode
+	{
+		public List<GTNode> Drawn;
+
+		public override void Draw(SpriteBatch p_spriteBatch) { Drawn.Add(this); }
 	}
 
 	[Fact]
@@ -73,6 +92,22 @@ public class UtilsTests
 		b.Enabled = false;
 		Touches(4, 250, 250);
 		Assert.Empty(said);
+
+		// A caption is drawn in the middle of the button's box.
+		GTButton captioned = new GTButton { Size = new Vector2(200, 100), Position = new Vector3(300, 200, 0), Text = "OK", Font = SCGame.font };
+		using RenderTarget2D target = new RenderTarget2D(TheGame.GraphicsDevice, 1024, 600);
+		using SpriteBatch batch = new SpriteBatch(TheGame.GraphicsDevice);
+		TheGame.GraphicsDevice.SetRenderTarget(target);
+		TheGame.GraphicsDevice.Clear(Color.Transparent);
+		batch.Begin();
+		captioned.Draw(batch);
+		batch.End();
+		TheGame.GraphicsDevice.SetRenderTarget(null);
+		Color[] pixels = new Color[1024 * 600];
+		target.GetData(pixels);
+		int[] red = Enumerable.Range(0, pixels.Length).Where(i => pixels[i].R > 128).ToArray();
+		Assert.InRange(red.Average(i => i % 1024), 380, 420);
+		Assert.InRange(red.Average(i => i / 1024), 230, 270);
 	});
 
 	[Fact]
