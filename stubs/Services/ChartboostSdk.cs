@@ -1,5 +1,5 @@
 // Stand-in for Chartboost's Java SDK (an ad service): the Java class com/chartboost/sdk/Chartboost behind the
-// binding in 001_ComChartboostSdk, reached through the JNI stand-in. There is no ad network: nothing is
+// binding in ComChartboostSdk, reached through the JNI stand-in. There is no ad network: nothing is
 // ever cached, and every ad asked for fails to load, which a delegate or callback is told.
 using System;
 using Android.Runtime;
