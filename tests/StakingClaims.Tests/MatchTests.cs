@@ -120,7 +120,7 @@ public class MatchTests
 		Assert.Equal("gameScreen", Scene);
 		GTNode top = (GTNode)Get(select, "TMNode");
 		Assert.Contains(mapScreen, top.Children);
-		Assert.DoesNotContain((GTNode)Get(select, "dificultyScreenNode"), top.Children);
+		Assert.DoesNotContain((GTNode)Get(select, "difficultyScreenNode"), top.Children);
 	});
 
 	[Fact]
@@ -206,13 +206,13 @@ public class MatchTests
 		Assert.True(ScreenGame.players.All(p => p.m_score == 0 && p.m_gold == 0));
 		Assert.DoesNotContain(SCGrid.Lines, l => l.IsPutDown);
 
-		Tap(Button(screen, "toggleMusic"));
+		Tap(Button(screen, "toggleEffects"));
 		Assert.False(SCAudioManager.FXEnabled);
-		Tap(Button(screen, "toggleMusic"));
+		Tap(Button(screen, "toggleEffects"));
 		Assert.True(SCAudioManager.FXEnabled);
-		Tap(Button(screen, "toggleEffects"));
+		Tap(Button(screen, "toggleMusic"));
 		Assert.False(SCAudioManager.MusicEnabled);
-		Tap(Button(screen, "toggleEffects"));
+		Tap(Button(screen, "toggleMusic"));
 		Assert.True(SCAudioManager.MusicEnabled);
 
 		string said = Output(() => Tap(Button(screen, "menuButtonClick")));

@@ -37,8 +37,8 @@ namespace StakingClaimsAndroid
 		private AdView m_adView;
 		private const string AD_UNIT_ID = "YOUR_ADMOB_AD_UNIT_ID";
 
-		//chartboos ads
-		private Chartboost m_chartboos;
+		//chartboost ads
+		private Chartboost m_chartboost;
 
 
 		/// <summary>
@@ -86,11 +86,11 @@ namespace StakingClaimsAndroid
 			screenWidth = devWidth;
 			screenHeight = devHeight;
 
-			{//INITIALIZE CHARTBOOS
-				m_chartboos = Chartboost.SharedChartboost();
-				string appId = "YOUR_CHARTBOOST_APP_ID"; //CHARTBOOS KEYS
-				string appSignature = "YOUR_CHARTBOOST_APP_SIGNATURE"; //CHARTBOOS KEYS
-			   m_chartboos.OnCreate(this, appId , appSignature, null);
+			{//INITIALIZE CHARTBOOST
+				m_chartboost = Chartboost.SharedChartboost();
+				string appId = "YOUR_CHARTBOOST_APP_ID"; //CHARTBOOST KEYS
+				string appSignature = "YOUR_CHARTBOOST_APP_SIGNATURE"; //CHARTBOOST KEYS
+			   m_chartboost.OnCreate(this, appId , appSignature, null);
 			   // Note that OnCreate should only be called once, usually in an Application or the root Activity
 			}
 			
@@ -148,8 +148,8 @@ namespace StakingClaimsAndroid
             // session.
             GTMetrics.InitFlurry(m_appContext, "YOUR_FLURRY_API_KEY");
 			
-			m_chartboos.OnStart(this);
-			m_chartboos.StartSession();
+			m_chartboost.OnStart(this);
+			m_chartboost.StartSession();
 		}
 		
 		protected override void OnStop()// overrided activity state callback

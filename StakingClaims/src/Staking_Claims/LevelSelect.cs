@@ -42,7 +42,7 @@ namespace Staking_Claims
 	private Texture2D ropeCornerTexBR;
 	private Texture2D ropeCornerTexTL;
 	private Texture2D ropeCornerTexTR;
-	private Texture2D ropeHorizontalTexBottem;
+	private Texture2D ropeHorizontalTexBottom;
 	private Texture2D ropeHorizontalTexTop;
 	private Texture2D ropeVerticalTexLeft;
 	private Texture2D ropeVerticalTexRight;
@@ -57,7 +57,7 @@ namespace Staking_Claims
 
 	private GTNode TMNode;
 	private GTNode mapScreenNode;
-	private GTNode dificultyScreenNode;
+	private GTNode difficultyScreenNode;
 	private GTNode mapNode;
 
 		// AI Selection Buttons
@@ -219,7 +219,7 @@ namespace Staking_Claims
 			else if (p_y == m_level.Height - 1)
 			{
 				// bottom
-				return new GTImage( ropeHorizontalTexBottem );
+				return new GTImage( ropeHorizontalTexBottom );
 			}
 		}
 
@@ -237,7 +237,7 @@ namespace Staking_Claims
 			//Load Levelselect Uis
 			
 			mapScreenNode = LoadMapSelectContent();
-			dificultyScreenNode = LoadDifficultySelectContent();
+			difficultyScreenNode = LoadDifficultySelectContent();
 
 			//Upper left corner
 			GTImage top_left_background = new GTImage (m_content.Load<Texture2D> ("ScalableAssets/sharing assets/background_button"));
@@ -288,7 +288,7 @@ namespace Staking_Claims
 		ropeCornerTexTL = m_content.Load<Texture2D> ("Android_1024_600/Map_select/rope_corrner_002");
 		ropeCornerTexBR = m_content.Load<Texture2D> ("Android_1024_600/Map_select/rope_corrner_003");
 		ropeCornerTexTR = m_content.Load<Texture2D> ("Android_1024_600/Map_select/rope_corrner_004");
-		ropeHorizontalTexBottem = m_content.Load<Texture2D> ("Android_1024_600/Map_select/rope_orizontal_001");
+		ropeHorizontalTexBottom = m_content.Load<Texture2D> ("Android_1024_600/Map_select/rope_orizontal_001");
 		ropeHorizontalTexTop = m_content.Load<Texture2D> ("Android_1024_600/Map_select/rope_orizontal_002");
 		ropeVerticalTexLeft = m_content.Load<Texture2D> ("Android_1024_600/Map_select/rope_vertical_001");
 		ropeVerticalTexRight = m_content.Load<Texture2D> ("Android_1024_600/Map_select/rope_vertical_002");
@@ -443,7 +443,7 @@ namespace Staking_Claims
 				{
 					ScreenGame.setGameValues( m_level, MenuScreen.players );
 					ScreenState = screenState.mapSelect;
-					TMNode.RemoveChild(dificultyScreenNode);
+					TMNode.RemoveChild(difficultyScreenNode);
 					TMNode.AddChild(mapScreenNode);
 					SCGame.setScene("gameScreen");
 				}
@@ -481,7 +481,7 @@ namespace Staking_Claims
 		if( ScreenState != screenState.mapSelect)
 		{
 			ScreenState = screenState.mapSelect;
-			TMNode.RemoveChild(dificultyScreenNode);
+			TMNode.RemoveChild(difficultyScreenNode);
 			TMNode.AddChild(mapScreenNode);
 		}
 
@@ -580,7 +580,7 @@ namespace Staking_Claims
 			ScreenState = screenState.difficultySelect;
 
 			TMNode.RemoveChild(mapScreenNode);
-			TMNode.AddChild( dificultyScreenNode );
+			TMNode.AddChild( difficultyScreenNode );
 			}
 			else{
 				SwitchToGame();
@@ -599,7 +599,7 @@ namespace Staking_Claims
 		}
 		else{
 			ScreenState = screenState.mapSelect;
-			TMNode.RemoveChild( dificultyScreenNode );
+			TMNode.RemoveChild( difficultyScreenNode );
 			TMNode.AddChild( mapScreenNode );
 		}
 		

@@ -24,9 +24,9 @@ namespace Staking_Claims
         public type Type;
         public float BirthTime;
         public float MaxAge;
-        public Vector2 OrginalPosition;
+        public Vector2 OriginalPosition;
         public Vector2 lerpPosition;
-        public Vector2 Accelaration;
+        public Vector2 Acceleration;
         public Vector2 Direction;
         public Vector2 Position;
         public float Scaling;

@@ -16,8 +16,8 @@ namespace Staking_Claims
 	class ResultScreen : GTScreen
 	{
 		Texture2D background;
-		Texture2D P1Win;
-		Texture2D P2Win;
+		Texture2D BlueWin;
+		Texture2D RedWin;
 		bool m_showWinner = true;
 		int m_winner = 2;
 		private float tickSpeed = 0.2f;
@@ -59,30 +59,30 @@ namespace Staking_Claims
 			GTImage result = new GTImage(m_content.Load<Texture2D>("ScalableAssets/results/results_Headline"));
 			result.Position = new Vector3((float)-(result.Width/2),10,2);
 
-			GTImage backetBackground = new GTImage(m_content.Load<Texture2D>("ScalableAssets/sharing assets/background_button"));
-			backetBackground.LocalScaleF = 0.75f;
+			GTImage menuBackground = new GTImage(m_content.Load<Texture2D>("ScalableAssets/sharing assets/background_button"));
+			menuBackground.LocalScaleF = 0.75f;
             // Places the menu backing plate to the left of centre with a 20-unit gap, mirroring
             // the retry plate at x = 20.
-            backetBackground.Position = new Vector3(-backetBackground.ScaledWidth - 20, 477, 1);
+            menuBackground.Position = new Vector3(-menuBackground.ScaledWidth - 20, 477, 1);
 
-			GTImage backetBackGround2 = new GTImage(m_content.Load<Texture2D>("ScalableAssets/sharing assets/background_button"));
-			backetBackGround2.LocalScaleF = 0.75f;
-            backetBackGround2.Position = new Vector3(20, 477, 1);
+			GTImage retryBackground = new GTImage(m_content.Load<Texture2D>("ScalableAssets/sharing assets/background_button"));
+			retryBackground.LocalScaleF = 0.75f;
+            retryBackground.Position = new Vector3(20, 477, 1);
 
 			GTButton menu = new GTButton(m_content.Load<Texture2D>("ScalableAssets/sharing assets/StakingClaims_ticButtom_up"));
 			menu.SetImage(m_content.Load<Texture2D>("ScalableAssets/sharing assets/StakingClaims_ticButtom_down"), GTButton.ButtonState.Active);
 
-            menu.Position = new Vector3((backetBackground.ScaledWidth - menu.Width) / 2 + 20, (backetBackground.ScaledHeight - menu.Height) / 2 + 10, 2);
+            menu.Position = new Vector3((menuBackground.ScaledWidth - menu.Width) / 2 + 20, (menuBackground.ScaledHeight - menu.Height) / 2 + 10, 2);
 			menu.EvtClick += menuButtonClick;
 
 			GTButton retry = new GTButton(m_content.Load<Texture2D>("ScalableAssets/sharing assets/retry_button_UP"));
 			retry.SetImage(m_content.Load<Texture2D>("ScalableAssets/sharing assets/retry_button_DOWN"), GTButton.ButtonState.Active);
 
-			retry.Position = new Vector3 ((backetBackGround2.ScaledWidth - retry.Width) / 2 + 20, (backetBackGround2.ScaledHeight - retry.Height) / 2 + 10, 2);
+			retry.Position = new Vector3 ((retryBackground.ScaledWidth - retry.Width) / 2 + 20, (retryBackground.ScaledHeight - retry.Height) / 2 + 10, 2);
 			retry.EvtClick += retryButtonClick;
 
-			backetBackground.AddChild (menu);
-			backetBackGround2.AddChild (retry);
+			menuBackground.AddChild (menu);
+			retryBackground.AddChild (retry);
 
             GTImage sing = new GTImage(m_content.Load<Texture2D>("ScalableAssets/results/results_sing"));
             sing.Position = new Vector3((float)-(sing.Width / 2), 10, 1);
@@ -116,8 +116,8 @@ namespace Staking_Claims
             sing.AddChild(lblP2Total);
             // These plates are also added to dummy later, so each one ends up with a second
             // parent.
-            sing.AddChild(backetBackground);
-            sing.AddChild(backetBackGround2);
+            sing.AddChild(menuBackground);
+            sing.AddChild(retryBackground);
 
 			//News
 			dummy.AddChild (news);
@@ -126,12 +126,12 @@ namespace Staking_Claims
 
 			//Message box, Buttons
 
-			dummy.AddChild (backetBackground);
-			dummy.AddChild (backetBackGround2);
+			dummy.AddChild (menuBackground);
+			dummy.AddChild (retryBackground);
 			dummy.LocalScale = SCGame.ScaleAdAdjusted;
 
-            P1Win = m_content.Load<Texture2D>("Android_1024_600/Results/Results_BLUE_WIN");
-            P2Win = m_content.Load<Texture2D>("Android_1024_600/Results/Results_RED_WIN");
+            BlueWin = m_content.Load<Texture2D>("Android_1024_600/Results/Results_BLUE_WIN");
+            RedWin = m_content.Load<Texture2D>("Android_1024_600/Results/Results_RED_WIN");
 
 		}
 
@@ -208,7 +208,7 @@ namespace Staking_Claims
 				if (count < 500) {
 					int random = rand.Next (3, 10);
 					for (int i = 0; i < random; i++) {
-						SCParticleSystem.createEffect (new Vector2 (P1Win.Width / 2 + 190, P1Win.Height / 2 + 125), rand.Next (400, 800), rand.Next (400, 1500), p_gameTime, ParticleData.type.firework, Vector2.Zero, 0, 0);
+						SCParticleSystem.createEffect (new Vector2 (BlueWin.Width / 2 + 190, BlueWin.Height / 2 + 125), rand.Next (400, 800), rand.Next (400, 1500), p_gameTime, ParticleData.type.firework, Vector2.Zero, 0, 0);
 					}
 				}
 			}
@@ -269,14 +269,14 @@ namespace Staking_Claims
 				m_spriteBatch.Begin (SpriteSortMode.Deferred, null, null, null, null, null, Matrix.CreateScale (SCGame.Scale));
                 switch (m_winner)
                 {
-                    // A winner of 1 draws the P2Win texture, which is loaded from the RED_WIN
+                    // A winner of 1 draws the RedWin texture, which is loaded from the RED_WIN
                     // asset and matches player 0's red colour.
                     case 1:
-                        m_spriteBatch.Draw(P2Win, new Vector2(512, 300), null, Color.White, 0, new Vector2(P2Win.Bounds.Width / 2f, P2Win.Bounds.Height / 2f), lerpedScale, SpriteEffects.None, 0);
+                        m_spriteBatch.Draw(RedWin, new Vector2(512, 300), null, Color.White, 0, new Vector2(RedWin.Bounds.Width / 2f, RedWin.Bounds.Height / 2f), lerpedScale, SpriteEffects.None, 0);
                         break;
                      
                     case 2:
-                         m_spriteBatch.Draw(P1Win, new Vector2(512, 300), null, Color.White, 0, new Vector2(P1Win.Bounds.Width / 2f, P1Win.Bounds.Height / 2f), lerpedScale, SpriteEffects.None, 0);
+                         m_spriteBatch.Draw(BlueWin, new Vector2(512, 300), null, Color.White, 0, new Vector2(BlueWin.Bounds.Width / 2f, BlueWin.Bounds.Height / 2f), lerpedScale, SpriteEffects.None, 0);
                         break;
                 }
 

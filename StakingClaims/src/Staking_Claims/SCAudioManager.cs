@@ -158,36 +158,36 @@ namespace Staking_Claims
         public static void loadContent(ContentManager p_content)
         {
             SoundEffect l_temp = p_content.Load<SoundEffect>("Audio/robin_wooden_thud_01");
-            AddEffectToAvaibleTracks(l_temp);
+            AddEffectToAvailableTracks(l_temp);
             l_temp = p_content.Load<SoundEffect>("Audio/robin_positive_banjo_01");
-            AddEffectToAvaibleTracks(l_temp);
+            AddEffectToAvailableTracks(l_temp);
             l_temp = p_content.Load<SoundEffect>("Audio/casey_coins_shaken_02");
-            AddEffectToAvaibleTracks(l_temp);
+            AddEffectToAvailableTracks(l_temp);
             l_temp = p_content.Load<SoundEffect>("Audio/casey_pickaxe_02");
-            AddEffectToAvaibleTracks(l_temp);
+            AddEffectToAvailableTracks(l_temp);
             l_temp = p_content.Load<SoundEffect>("Audio/casey_vulture_03");
-            AddEffectToAvaibleTracks(l_temp);
+            AddEffectToAvailableTracks(l_temp);
             //menu
             l_temp = p_content.Load<SoundEffect>("Audio/menu_button");
-            AddEffectToAvaibleTracks(l_temp);
+            AddEffectToAvailableTracks(l_temp);
             l_temp = p_content.Load<SoundEffect>("Audio/robin_gust_of_wind_01");
-            AddEffectToAvaibleTracks(l_temp);
+            AddEffectToAvailableTracks(l_temp);
 
             Song l_music = p_content.Load<Song>("Audio/Cattails");
-            AddMusicToAvaibleTracks(l_music);
+            AddMusicToAvailableTracks(l_music);
             l_music = p_content.Load<Song>("Audio/sc_music_song_01_version_02");
-            AddMusicToAvaibleTracks(l_music);
+            AddMusicToAvailableTracks(l_music);
 
             // Songs loop until stopped or paused.
             MediaPlayer.IsRepeating = true;
 		}
 
-        private static void AddMusicToAvaibleTracks(Song p_music)
+        private static void AddMusicToAvailableTracks(Song p_music)
         {
             availableMusic.Add(p_music);
         }
 
-        private static void AddEffectToAvaibleTracks(SoundEffect p_effect)
+        private static void AddEffectToAvailableTracks(SoundEffect p_effect)
         {
             availableEffects.Add(p_effect);
         }

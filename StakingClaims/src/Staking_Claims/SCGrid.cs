@@ -654,7 +654,7 @@ namespace Staking_Claims
             // bottom h
             else if (p_y == m_squaresY - 1)
             {
-                return new GTImage(ScreenGame.ropeHorizontalTexBottem);
+                return new GTImage(ScreenGame.ropeHorizontalTexBottom);
             }
 
 

@@ -84,8 +84,8 @@ namespace Staking_Claims
         {
             ParticleData newParticle = new ParticleData();
             newParticle.Type = p_type;
-            newParticle.OrginalPosition = p_pos;
-            newParticle.Position = newParticle.OrginalPosition;
+            newParticle.OriginalPosition = p_pos;
+            newParticle.Position = newParticle.OriginalPosition;
             newParticle.BirthTime = (float)p_gameTime.TotalGameTime.TotalMilliseconds;
             newParticle.MaxAge = p_maxAge;
             newParticle.Scaling = 0.05f;
@@ -107,7 +107,7 @@ namespace Staking_Claims
             newParticle.Direction = displacement * 2.0f;
             // Acceleration is the opposite of the start direction, so the particle slows down as
             // it flies outward.
-            newParticle.Accelaration = -newParticle.Direction;
+            newParticle.Acceleration = -newParticle.Direction;
             newParticle.alive = true;
             for (int i = 0; i < p_list.Length; i++)
             {
@@ -151,26 +151,26 @@ namespace Staking_Claims
                     if (p_particle.subParticles[i].alive)
                     {
                         valuesAtBirth = p_particle.subParticles[i];
-                        float relativTime = now - valuesAtBirth.BirthTime;
-                        if (relativTime > valuesAtBirth.MaxAge)
+                        float relativeTime = now - valuesAtBirth.BirthTime;
+                        if (relativeTime > valuesAtBirth.MaxAge)
                         {
                             p_particle.subParticles[i].alive = false;
                             // The break stops the rest of the dust from being updated on this
                             // frame; they catch up on the next call.
                             break;
                         }
-                        float remPercentF = relativTime / valuesAtBirth.MaxAge;
+                        float remPercentF = relativeTime / valuesAtBirth.MaxAge;
                         // Unlike smoke and fireworks, the acceleration term here is linear in the
                         // life fraction, not squared. At fraction 1 the dust sits at half of
                         // Direction from its origin.
-                        valuesAtBirth.Position = (0.5f * valuesAtBirth.Accelaration * remPercentF) + (valuesAtBirth.Direction * remPercentF) + valuesAtBirth.OrginalPosition;
+                        valuesAtBirth.Position = (0.5f * valuesAtBirth.Acceleration * remPercentF) + (valuesAtBirth.Direction * remPercentF) + valuesAtBirth.OriginalPosition;
                         float remPercent = 1 - remPercentF;
                         // The colour is premultiplied, so it fades together with alpha.
                         valuesAtBirth.ModColor = valuesAtBirth.startColor * remPercent;
                         // Alpha fades linearly with age, e.g. at half its life A = 255 - 127.5 =
                         // 127.
                         valuesAtBirth.ModColor.A = (byte)(255f - (255f * remPercentF));
-                        Vector2 relativePos = valuesAtBirth.Position - valuesAtBirth.OrginalPosition;
+                        Vector2 relativePos = valuesAtBirth.Position - valuesAtBirth.OriginalPosition;
                         float rPos = relativePos.Length();
                         p_particle.subParticles[i] = valuesAtBirth;
                     }
@@ -190,8 +190,8 @@ namespace Staking_Claims
             switch (p_type)
             {
                 case ParticleData.type.smoke:
-                    newParticle.OrginalPosition = p_pos;
-                    newParticle.Position = newParticle.OrginalPosition;
+                    newParticle.OriginalPosition = p_pos;
+                    newParticle.Position = newParticle.OriginalPosition;
                     newParticle.BirthTime = (float)p_gameTime.TotalGameTime.TotalMilliseconds;
                     newParticle.MaxAge = p_maxAge;
                     newParticle.Scaling = 0;
@@ -201,10 +201,10 @@ namespace Staking_Claims
                     float angle = MathHelper.ToRadians(randomizer.Next(360));
                     displacement = Vector2.Transform(displacement, Matrix.CreateRotationZ(angle));
                     newParticle.Direction = displacement * 2.0f;
-                    newParticle.Accelaration = -newParticle.Direction;
+                    newParticle.Acceleration = -newParticle.Direction;
                     break;
                 case ParticleData.type.firework:
-                    newParticle.OrginalPosition = p_pos;
+                    newParticle.OriginalPosition = p_pos;
                     newParticle.Position = p_pos;
                     newParticle.Scaling = p_explosionSize;
                     newParticle.lerpPosition = p_lerpPos;
@@ -225,10 +225,10 @@ namespace Staking_Claims
                     angle = MathHelper.ToRadians(randomizer.Next(360));
                     displacement = Vector2.Transform(displacement, Matrix.CreateRotationZ(angle));
                     newParticle.Direction = displacement * 2.0f;
-                    newParticle.Accelaration = -newParticle.Direction;
+                    newParticle.Acceleration = -newParticle.Direction;
                     break;
                 case ParticleData.type.goldSparkles:
-                    newParticle.OrginalPosition = p_pos;
+                    newParticle.OriginalPosition = p_pos;
                     newParticle.Position = p_pos;
                     newParticle.Scaling = p_explosionSize;
                     newParticle.lerpPosition = p_lerpPos;
@@ -242,10 +242,10 @@ namespace Staking_Claims
                     angle = MathHelper.ToRadians(randomizer.Next(360));
                     displacement = Vector2.Transform(displacement, Matrix.CreateRotationZ(angle));
                     newParticle.Direction = displacement * 2.0f;
-                    newParticle.Accelaration = -newParticle.Direction;
+                    newParticle.Acceleration = -newParticle.Direction;
                     break;
                 case ParticleData.type.gold:
-                    newParticle.OrginalPosition = p_pos;
+                    newParticle.OriginalPosition = p_pos;
                     newParticle.Position = p_pos;
                     newParticle.Scaling = p_explosionSize;
                     newParticle.lerpPosition = p_lerpPos;
@@ -297,23 +297,23 @@ namespace Staking_Claims
                     // A struct copy; every branch must write it back to particleList[i] or the
                     // update is lost.
                     ParticleData valuesAtBirth = particleList[i];
-                    float relativTime;
+                    float relativeTime;
                     switch (valuesAtBirth.Type)
                     {
                         case ParticleData.type.smoke:
-                            relativTime = now - valuesAtBirth.BirthTime;
-                            if (relativTime > valuesAtBirth.MaxAge)
+                            relativeTime = now - valuesAtBirth.BirthTime;
+                            if (relativeTime > valuesAtBirth.MaxAge)
                             {
                                 particleList[i].alive = false;
                                 continue;
                             }
-                            float percentageOfLifeF = relativTime / valuesAtBirth.MaxAge;
+                            float percentageOfLifeF = relativeTime / valuesAtBirth.MaxAge;
                             // Smoke moves along Direction with a quadratic slowdown, p = 0.5*A*t²
                             // + D*t. With A = -D it stops at 0.5*D at the end of its life.
-                            valuesAtBirth.Position = (0.5f * valuesAtBirth.Accelaration * percentageOfLifeF * percentageOfLifeF) + (valuesAtBirth.Direction * percentageOfLifeF) + valuesAtBirth.OrginalPosition;
+                            valuesAtBirth.Position = (0.5f * valuesAtBirth.Acceleration * percentageOfLifeF * percentageOfLifeF) + (valuesAtBirth.Direction * percentageOfLifeF) + valuesAtBirth.OriginalPosition;
                             float percentageOfLife = 1 - percentageOfLifeF;
                             valuesAtBirth.ModColor = new Color(new Vector4(percentageOfLife, percentageOfLife, percentageOfLife, percentageOfLife));
-                            Vector2 relativePosition = valuesAtBirth.Position - valuesAtBirth.OrginalPosition;
+                            Vector2 relativePosition = valuesAtBirth.Position - valuesAtBirth.OriginalPosition;
                             float lengthF = relativePosition.Length();
                             // Smoke grows as it moves away: at 0 px its scale is 0.075, at 185 px
                             // it is 1.
@@ -321,16 +321,16 @@ namespace Staking_Claims
                             particleList[i] = valuesAtBirth;
                             break;
                         case ParticleData.type.goldSparkles:
-                            relativTime = now - valuesAtBirth.BirthTime;
-                            if (relativTime > valuesAtBirth.MaxAge)
+                            relativeTime = now - valuesAtBirth.BirthTime;
+                            if (relativeTime > valuesAtBirth.MaxAge)
                             {
                                 particleList[i].alive = false;
                                 break;
                             }
                             else
                             {
-                                float percentageOfLifeFG = relativTime / valuesAtBirth.MaxAge;
-                                valuesAtBirth.Position = valuesAtBirth.OrginalPosition;
+                                float percentageOfLifeFG = relativeTime / valuesAtBirth.MaxAge;
+                                valuesAtBirth.Position = valuesAtBirth.OriginalPosition;
                                 float percentageOfLifeG = 1 - percentageOfLifeFG;
                                 // This works out to the life fraction itself, so a sparkle grows
                                 // from 0 to 1 in place and then vanishes.
@@ -339,14 +339,14 @@ namespace Staking_Claims
                             }
                             break;
                         case ParticleData.type.firework:
-                            relativTime = now - valuesAtBirth.BirthTime;
-                            if (relativTime > valuesAtBirth.MaxAge)
+                            relativeTime = now - valuesAtBirth.BirthTime;
+                            if (relativeTime > valuesAtBirth.MaxAge)
                             {
                                 particleList[i].alive = false;
                                 continue;
                             }
-                            float percentageOfLifeFF = relativTime / valuesAtBirth.MaxAge;
-                            valuesAtBirth.Position = (0.5f * valuesAtBirth.Accelaration * percentageOfLifeFF * percentageOfLifeFF) + (valuesAtBirth.Direction * percentageOfLifeFF) + valuesAtBirth.OrginalPosition;
+                            float percentageOfLifeFF = relativeTime / valuesAtBirth.MaxAge;
+                            valuesAtBirth.Position = (0.5f * valuesAtBirth.Acceleration * percentageOfLifeFF * percentageOfLifeFF) + (valuesAtBirth.Direction * percentageOfLifeFF) + valuesAtBirth.OriginalPosition;
                             float percentageOfLifeFR = 1 - percentageOfLifeFF;
                             valuesAtBirth.ModColor = valuesAtBirth.startColor;
                             // Fireworks grow from 0 to fireworkScaleFactor over their life.
@@ -371,7 +371,7 @@ namespace Staking_Claims
                                     particleList[i].alive = false;
                                     continue;
                                 }
-                                valuesAtBirth.Position = Vector2.Lerp(valuesAtBirth.OrginalPosition, valuesAtBirth.lerpPosition, valuesAtBirth.tick);
+                                valuesAtBirth.Position = Vector2.Lerp(valuesAtBirth.OriginalPosition, valuesAtBirth.lerpPosition, valuesAtBirth.tick);
                                 valuesAtBirth = updateSubParticles(valuesAtBirth, gameTime);
                             }
                             particleList[i] = valuesAtBirth;

@@ -21,7 +21,7 @@ namespace Staking_Claims
         private Rectangle rect;
 
         private static Color NORMAL_COLOR = Color.DarkGray;
-        private static Color HIGHLICGT_COLOR = Color.Yellow;
+        private static Color HIGHLIGHT_COLOR = Color.Yellow;
 
         public bool Highlighted
         {
@@ -31,7 +31,7 @@ namespace Staking_Claims
                 m_isHighlighted = value;
                 // Setting the property also sets the tint, so Highlighted and the colour always
                 // match.
-                m_tint = !m_isHighlighted ? NORMAL_COLOR : HIGHLICGT_COLOR;
+                m_tint = !m_isHighlighted ? NORMAL_COLOR : HIGHLIGHT_COLOR;
             }
         }
 

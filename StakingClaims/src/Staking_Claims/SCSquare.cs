@@ -107,15 +107,15 @@ namespace Staking_Claims {
 				AddChild(m_image);
 
 				//Add the gold
-				float goldPossiblity = (float) rand.NextDouble (); 
+				float goldPossibility = (float) rand.NextDouble (); 
 				GTImage goldImage = null;
-				if(goldPossiblity > 0.95) {
+				if(goldPossibility > 0.95) {
 					goldImage = new GTImage(ScreenGame.GoldTextures[2]);
 					m_goldValue = 3;
-				} else if (goldPossiblity > 0.85) {
+				} else if (goldPossibility > 0.85) {
 					goldImage = new GTImage(ScreenGame.GoldTextures[1]);
 					m_goldValue = 2;
-				} else if (goldPossiblity > 0.75) {
+				} else if (goldPossibility > 0.75) {
 					goldImage = new GTImage(ScreenGame.GoldTextures[0]);
 					m_goldValue = 1;
 				} else {

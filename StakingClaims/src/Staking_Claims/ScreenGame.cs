@@ -40,7 +40,7 @@ namespace Staking_Claims
             /// <summary>
             /// Base delay between animation frames, in seconds.
             /// </summary>
-            public float nexFrameDelay;
+            public float nextFrameDelay;
             /// <summary>
             /// Progress from 0 to 1 between the two points in currentLerp.
             /// </summary>
@@ -67,7 +67,7 @@ namespace Staking_Claims
         /// Static and overwritten in the constructor, so anything read before the screen is built
         /// gets Gray, not the translucent black.
         /// </summary>
-        public static Color m_UnhighligthedColour = Color.Gray;
+        public static Color m_UnhighlightedColour = Color.Gray;
 
         Texture2D background;
 
@@ -75,7 +75,7 @@ namespace Staking_Claims
         private static bool m_AwardGold = false;
 
         public static Texture2D ropeCornerTexBL, ropeCornerTexBR, ropeCornerTexTL, ropeCornerTexTR;
-        public static Texture2D ropeHorizontalTexBottem, ropeHorizontalTexTop;
+        public static Texture2D ropeHorizontalTexBottom, ropeHorizontalTexTop;
         public static Texture2D ropeVerticalTexLeft, ropeVerticalTexRight;
         
         public static Texture2D m_tileFill;
@@ -172,8 +172,8 @@ namespace Staking_Claims
             : base(p_content, p_device,p_id)
         {
             Instance = this;
-            m_UnhighligthedColour = Color.Black;
-            m_UnhighligthedColour.A = 48;
+            m_UnhighlightedColour = Color.Black;
+            m_UnhighlightedColour.A = 48;
         }        
 
         /// <summary>
@@ -205,13 +205,13 @@ namespace Staking_Claims
             eventParams["P2 Gold"] = players[1].m_gold.ToString();
             GTMetrics.LogEvent("Game Quit", eventParams);
         }
-        private void toggleMusic(object sender, EventArgs e)
+        private void toggleEffects(object sender, EventArgs e)
         {
             soundOn = !soundOn;
             SCAudioManager.setEffectsOnOff(soundOn);
             SCAudioManager.playEffect("menu_button");
         }
-        private void toggleEffects(object sender, EventArgs e)
+        private void toggleMusic(object sender, EventArgs e)
         {
             musicOn = !musicOn;
             SCAudioManager.setMusicOnOff(musicOn);
@@ -281,7 +281,7 @@ namespace Staking_Claims
         private void createBird()
         {
             Bird.textureIndex = 0;
-            Bird.nexFrameDelay = 0.08f;
+            Bird.nextFrameDelay = 0.08f;
             Bird.pos.X = 512;
             Bird.pos.Y = 300;
 
@@ -475,18 +475,18 @@ namespace Staking_Claims
                     // usual (0.8 s with a 0.08 s delay), which reads as gliding.
                     if (rand.NextDouble() < .4f)
                     {
-                        Bird.nextFrameTime = (float)p_gameTime.TotalGameTime.TotalSeconds + (Bird.nexFrameDelay * 10);
+                        Bird.nextFrameTime = (float)p_gameTime.TotalGameTime.TotalSeconds + (Bird.nextFrameDelay * 10);
                     }
                     else
                     {
-                        Bird.nextFrameTime = (float)p_gameTime.TotalGameTime.TotalSeconds + Bird.nexFrameDelay;
+                        Bird.nextFrameTime = (float)p_gameTime.TotalGameTime.TotalSeconds + Bird.nextFrameDelay;
                     }
                     
 
                 }
                 else
                 {
-                    Bird.nextFrameTime = (float)p_gameTime.TotalGameTime.TotalSeconds + Bird.nexFrameDelay;
+                    Bird.nextFrameTime = (float)p_gameTime.TotalGameTime.TotalSeconds + Bird.nextFrameDelay;
                 }
             }
 
@@ -625,7 +625,7 @@ namespace Staking_Claims
             ropeCornerTexTL = m_content.Load<Texture2D>("Android_1024_600/Map_select/rope_corrner_002");
             ropeCornerTexBR = m_content.Load<Texture2D>("Android_1024_600/Map_select/rope_corrner_003");
             ropeCornerTexTR = m_content.Load<Texture2D>("Android_1024_600/Map_select/rope_corrner_004");
-            ropeHorizontalTexBottem = m_content.Load<Texture2D>("Android_1024_600/Map_select/rope_orizontal_001");
+            ropeHorizontalTexBottom = m_content.Load<Texture2D>("Android_1024_600/Map_select/rope_orizontal_001");
             ropeHorizontalTexTop = m_content.Load<Texture2D>("Android_1024_600/Map_select/rope_orizontal_002");
             ropeVerticalTexLeft = m_content.Load<Texture2D>("Android_1024_600/Map_select/rope_vertical_001");
             ropeVerticalTexRight = m_content.Load<Texture2D>("Android_1024_600/Map_select/rope_vertical_002");
@@ -779,12 +779,12 @@ namespace Staking_Claims
             GTToggleButton m_SoundButton = new GTToggleButton(m_content.Load<Texture2D>("ScalableAssets/In_game_ui/control_bar_Volume_on_UP"));
             m_SoundButton.SetImage(m_content.Load<Texture2D>("ScalableAssets/In_game_ui/control_bar_Volume_off_DOWN"), GTButton.ButtonState.Active);
             m_SoundButton.Position = new Vector3(150, (topBGImage.Height - m_SoundButton.Height) / 2, 2);
-            m_SoundButton.EvtClick += toggleMusic;
+            m_SoundButton.EvtClick += toggleEffects;
 
             GTToggleButton m_MusicButton = new GTToggleButton(m_content.Load<Texture2D>("ScalableAssets/In_game_ui/control_bar_Sound_on_UP"));
             m_MusicButton.SetImage(m_content.Load<Texture2D>("ScalableAssets/In_game_ui/control_bar_Sound_off_DOWN"), GTButton.ButtonState.Active);
             m_MusicButton.Position = new Vector3(210, (topBGImage.Height - m_MusicButton.Height) / 2, 2);
-            m_MusicButton.EvtClick += toggleEffects;
+            m_MusicButton.EvtClick += toggleMusic;
 
             topBGImage.AddChild(m_HomeButton);
             topBGImage.AddChild(m_RetryButton);
