@@ -74,10 +74,8 @@ namespace StakingClaimsAndroid
 			
 			// Scale is measured against a 1024x600 design size, and the two axes are scaled
 			// separately. A 1280x800 screen gives scaleX 1.25 and scaleY about 1.33.
-			float scaleDowngrade =  ( (float) screenWidth ) / ( (float )(devWidth) );
-			
-			scaleX = scaleDowngrade;
-			scaleY = (float) screenHeight / (float) devHeight;
+			scaleX = (float)screenWidth / devWidth;
+			scaleY = (float)screenHeight / devHeight;
 			
 			GTDeviceInfo.setMetrics(scaleX, scaleY, 1f);
 			
@@ -166,10 +164,10 @@ namespace StakingClaimsAndroid
 		{
    			// Only the size bits of ScreenLayout are compared. Both large and xlarge count as
    			// tablets.
-   			bool xlarge = (((int)p_context.Resources.Configuration.ScreenLayout 
-   				 & (int) (Android.Content.Res.ScreenLayout.SizeMask)) ==  (int) (Android.Content.Res.ScreenLayout.SizeXlarge));
-			bool large = (((int)p_context.Resources.Configuration.ScreenLayout 
-			    & (int) (Android.Content.Res.ScreenLayout.SizeMask)) ==  (int) (Android.Content.Res.ScreenLayout.SizeLarge));
+   			bool xlarge = ((p_context.Resources.Configuration.ScreenLayout 
+   				 & Android.Content.Res.ScreenLayout.SizeMask) ==  Android.Content.Res.ScreenLayout.SizeXlarge);
+			bool large = ((p_context.Resources.Configuration.ScreenLayout 
+			    & Android.Content.Res.ScreenLayout.SizeMask) ==  Android.Content.Res.ScreenLayout.SizeLarge);
    			return (xlarge || large);
 		}
 		

@@ -38,10 +38,10 @@ namespace Staking_Claims
 			GTNode dummy = new GTNode();
 			// The menu root is moved right by half the screen width, so this node moves children
 			// back by the same amount and they can be placed from the left edge.
-			dummy.Position = new Vector3 ((float)-(SCGame.ScreenWidth /2),0,1);
+			dummy.Position = new Vector3 (-(SCGame.ScreenWidth /2),0,1);
 
 			m_logo = new GTImage (m_content.Load<Texture2D>("ScalableAssets/frontend/StakingClaims_Frontend_logo"));
-			m_logo.Position = new Vector3 ((float)((SCGame.ScreenWidth - m_logo.Width) / 2), 0, 1);
+			m_logo.Position = new Vector3 ((SCGame.ScreenWidth - m_logo.Width) / 2, 0, 1);
 
 			creditsButton = new GTButton(m_content.Load<Texture2D>("Android_1024_600/Frontend_home/frontend_credits_button_UP_001.png"));
 			creditsButton.SetImage(m_content.Load<Texture2D>("Android_1024_600/Frontend_home/frontend_credits_button_DOWN_001.png"), GTButton.ButtonState.Active);
@@ -64,7 +64,7 @@ namespace Staking_Claims
 
             // Pairs with the dummy offset above; changing one without the other shifts the whole
             // menu sideways.
-            Position = new Vector3((float)(SCGame.ScreenWidth / 2), 0, 1);
+            Position = new Vector3(SCGame.ScreenWidth / 2, 0, 1);
 
 			dummy.AddChild(m_logo);
 			dummy.AddChild(button1P);

@@ -52,12 +52,12 @@ namespace Staking_Claims
 			AddChild (dummy);
 			// Centres the content horizontally; the children below use negative x offsets of half
 			// their width so that they sit on the centre line.
-			dummy.Position = new Vector3 ((float)(SCGame.ScreenWidth/2),0,1);
+			dummy.Position = new Vector3 (SCGame.ScreenWidth/2,0,1);
 			GTImage news = new GTImage(m_content.Load<Texture2D>("ScalableAssets/map select/StakingClaims_ui_oldPaperLevelSelect"));
-			news.Position = new Vector3 ((float)-(news.Width/2),0,0);
+			news.Position = new Vector3 (-(news.Width/2),0,0);
 
 			GTImage result = new GTImage(m_content.Load<Texture2D>("ScalableAssets/results/results_Headline"));
-			result.Position = new Vector3((float)-(result.Width/2),10,2);
+			result.Position = new Vector3(-(result.Width/2),10,2);
 
 			GTImage menuBackground = new GTImage(m_content.Load<Texture2D>("ScalableAssets/sharing assets/background_button"));
 			menuBackground.LocalScaleF = 0.75f;
@@ -85,7 +85,7 @@ namespace Staking_Claims
 			retryBackground.AddChild (retry);
 
             GTImage sing = new GTImage(m_content.Load<Texture2D>("ScalableAssets/results/results_sing"));
-            sing.Position = new Vector3((float)-(sing.Width / 2), 10, 1);
+            sing.Position = new Vector3(-(sing.Width / 2), 10, 1);
 
             lblP1Score = new GTLabel(SCGame.font);
             lblP1Score.Position = new Vector3(330, 210, 1);

@@ -162,7 +162,7 @@ namespace Staking_Claims
 
                 // Row-major index; for example, with a width of 5, index 7 gives x 2 and y 1.
                 int x = i % m_squaresX;
-                int y = (int)Math.Floor((float)i / (float)m_squaresX);
+                int y = i / m_squaresX;
 
                 SCSquare square = new SCSquare(!isBorder);
                 Vector3 l_pos = new Vector3(x * SizePerSquare, y * SizePerSquare, 1);

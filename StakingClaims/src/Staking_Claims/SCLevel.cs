@@ -143,7 +143,7 @@ namespace Staking_Claims
             int index = Array.IndexOf(p_level.Data, 1);
             int x = index % p_level.Width;
             // With no active tile, the index is -1.
-            int y = (int)Math.Floor((double)(index / p_level.Width));
+            int y = index / p_level.Width;
 
             m_checkedPositions = new List<int>();
 
@@ -170,9 +170,8 @@ namespace Staking_Claims
             int verticalConnections = 0;
             int width = p_level.Width;
 
-            int _x = p_x - 1;
-            int chx = _x;
-            if (_x >= 0 && p_level.Data[p_y * width + chx] != 0)
+            int chx = p_x - 1;
+            if (chx >= 0 && p_level.Data[p_y * width + chx] != 0)
             {
                 horizontalConnections++;
 
@@ -182,9 +181,8 @@ namespace Staking_Claims
                 }
             }
 
-            _x = p_x + 1;
-            chx = _x;
-            if (_x < width && p_level.Data[p_y * width + chx] != 0)
+            chx = p_x + 1;
+            if (chx < width && p_level.Data[p_y * width + chx] != 0)
             {
                 horizontalConnections++;
 
@@ -195,9 +193,8 @@ namespace Staking_Claims
             }
 
         
-            int _y = p_y - 1;
-            int chy = _y;
-            if (_y >= 0 && p_level.Data[chy * width + p_x] != 0)
+            int chy = p_y - 1;
+            if (chy >= 0 && p_level.Data[chy * width + p_x] != 0)
             {
                 verticalConnections++;
 
@@ -207,9 +204,8 @@ namespace Staking_Claims
                 }
             }
 
-            _y = p_y + 1;
-            chy = _y;
-            if (_y < p_level.Height && p_level.Data[chy * width + p_x] != 0)
+            chy = p_y + 1;
+            if (chy < p_level.Height && p_level.Data[chy * width + p_x] != 0)
             {
                 verticalConnections++;
 

@@ -170,8 +170,6 @@ namespace Staking_Claims
                         // Alpha fades linearly with age, e.g. at half its life A = 255 - 127.5 =
                         // 127.
                         valuesAtBirth.ModColor.A = (byte)(255f - (255f * remPercentF));
-                        Vector2 relativePos = valuesAtBirth.Position - valuesAtBirth.OriginalPosition;
-                        float rPos = relativePos.Length();
                         p_particle.subParticles[i] = valuesAtBirth;
                     }
                 }
@@ -331,10 +329,8 @@ namespace Staking_Claims
                             {
                                 float percentageOfLifeFG = relativeTime / valuesAtBirth.MaxAge;
                                 valuesAtBirth.Position = valuesAtBirth.OriginalPosition;
-                                float percentageOfLifeG = 1 - percentageOfLifeFG;
-                                // This works out to the life fraction itself, so a sparkle grows
-                                // from 0 to 1 in place and then vanishes.
-                                valuesAtBirth.Scaling = 1 - percentageOfLifeG;
+                                // A sparkle grows from 0 to 1 in place and then vanishes.
+                                valuesAtBirth.Scaling = percentageOfLifeFG;
                                 particleList[i] = valuesAtBirth;
                             }
                             break;
@@ -347,10 +343,9 @@ namespace Staking_Claims
                             }
                             float percentageOfLifeFF = relativeTime / valuesAtBirth.MaxAge;
                             valuesAtBirth.Position = (0.5f * valuesAtBirth.Acceleration * percentageOfLifeFF * percentageOfLifeFF) + (valuesAtBirth.Direction * percentageOfLifeFF) + valuesAtBirth.OriginalPosition;
-                            float percentageOfLifeFR = 1 - percentageOfLifeFF;
                             valuesAtBirth.ModColor = valuesAtBirth.startColor;
                             // Fireworks grow from 0 to fireworkScaleFactor over their life.
-                            valuesAtBirth.Scaling = (1 - percentageOfLifeFR) * fireworkScaleFactor;
+                            valuesAtBirth.Scaling = percentageOfLifeFF * fireworkScaleFactor;
                             particleList[i] = valuesAtBirth;
                             break;
                         case ParticleData.type.gold:

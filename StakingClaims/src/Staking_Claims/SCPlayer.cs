@@ -82,7 +82,7 @@ namespace Staking_Claims
             Vector2 mousePos = GTInput.TouchPosition;
             // Touch hit box: 20 px square around the finger, scaled by the integer part of
             // ScreenGame.ScalingFactor.
-            Rectangle mouseRec = new Rectangle((int)mousePos.X - ((int)10 * (int)ScreenGame.ScalingFactor), (int)mousePos.Y -((int) 10 * (int)ScreenGame.ScalingFactor), (int)20 * (int)ScreenGame.ScalingFactor, (int)20 * (int)ScreenGame.ScalingFactor);
+            Rectangle mouseRec = new Rectangle((int)mousePos.X - (10 * (int)ScreenGame.ScalingFactor), (int)mousePos.Y -(10 * (int)ScreenGame.ScalingFactor), 20 * (int)ScreenGame.ScalingFactor, 20 * (int)ScreenGame.ScalingFactor);
             TouchCollection touches =GTInput.Touches;
             if (touches.Count > 0)
             {
@@ -90,8 +90,7 @@ namespace Staking_Claims
                 {
                     foreach (SCPoint p in p_grid.Points) 
                     {
-                        Vector3 pPosVec = p.Position;
-                        Rectangle pRect = new Rectangle((int)pPosVec.X - (int)ScreenGame.ScalingFactor, (int)p.Position.Y - (int)ScreenGame.ScalingFactor, (int)2.0f * (int)ScreenGame.ScalingFactor, (int)2.0f * (int)ScreenGame.ScalingFactor);
+                        Rectangle pRect = new Rectangle((int)p.Position.X - (int)ScreenGame.ScalingFactor, (int)p.Position.Y - (int)ScreenGame.ScalingFactor, 2 * (int)ScreenGame.ScalingFactor, 2 * (int)ScreenGame.ScalingFactor);
                         // Only one drag can be open at a time; a press while inputLine exists is
                         // ignored.
                         if (pRect.Intersects(mouseRec) && inputLine == null)
@@ -120,8 +119,7 @@ namespace Staking_Claims
                     bool putLineDown = false;
                     foreach (SCPoint p in p_grid.Points) 
                     {
-                        Vector3 pPosVec = p.Position;
-                        Rectangle pRect = new Rectangle((int)pPosVec.X - (int)ScreenGame.ScalingFactor, (int)p.Position.Y - (int)ScreenGame.ScalingFactor, (int)2.0f * (int)ScreenGame.ScalingFactor, (int)2.0f * (int)ScreenGame.ScalingFactor);
+                        Rectangle pRect = new Rectangle((int)p.Position.X - (int)ScreenGame.ScalingFactor, (int)p.Position.Y - (int)ScreenGame.ScalingFactor, 2 * (int)ScreenGame.ScalingFactor, 2 * (int)ScreenGame.ScalingFactor);
                         // putLineDown stops a second point that overlaps the hit box from placing
                         // another line on the same release.
                         if (!putLineDown && p != inputStartPoint)

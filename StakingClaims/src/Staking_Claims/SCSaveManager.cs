@@ -43,14 +43,7 @@ namespace Staking_Claims
             // Mode 0 is a private preferences file named "Staking Claims", shared by reads and
             // writes.
             ISharedPreferences myPrefs = Microsoft.Xna.Framework.Game.Activity.GetSharedPreferences("Staking Claims", 0);
-            if (myPrefs.GetBoolean(ID, true))
-            {
-                return true;
-            }
-            else
-            {
-                return false;
-            }
+            return myPrefs.GetBoolean(ID, true);
         }
 
         private static void saveBool(bool p_bool, String ID)

@@ -186,10 +186,9 @@ namespace Staking_Claims {
 				// Compares against total game time, so the first sparkle can only appear after one
 				// second of play.
 				if( currentMilliSec> nextSparkleSpawnTime){
-					Vector3 pos =Position;
 					// Offsets of 30 to 49 pixels place the sparkle inside the tile. The lifetime
-					// is 500 to 1199 ms. rand.Next(0, 0) always returns 0.
-					SCParticleSystem.createEffect(new Vector2 (pos.X + rand.Next(30, 50), Position.Y + rand.Next(30, 50)), rand.Next(0, 0), rand.Next(500, 1200), p_gametime, ParticleData.type.goldSparkles,Vector2.Zero, 1, rand.Next(0, 0));
+					// is 500 to 1199 ms.
+					SCParticleSystem.createEffect(new Vector2 (Position.X + rand.Next(30, 50), Position.Y + rand.Next(30, 50)), 0, rand.Next(500, 1200), p_gametime, ParticleData.type.goldSparkles,Vector2.Zero, 1, 0);
 					// Randomizing the next spawn time with some random addition to the current game time in millisec.
 					nextSparkleSpawnTime = currentMilliSec + rand.Next (300, 3000);
 

@@ -195,7 +195,7 @@ namespace Staking_Claims
             SCGame.setScene("Menu");
             SCAudioManager.playEffect("menu_button");
 
-            Dictionary<String, String> eventParams = new System.Collections.Generic.Dictionary<String, String>();
+            Dictionary<String, String> eventParams = new Dictionary<String, String>();
             // players[1] is the only side that can be AI, so its difficulty is reported as the AI
             // level.
             eventParams["AI Level"] = players[1].IsHuman() == false ? SCAI.difficulty.ToString() : "Human"; 
@@ -324,10 +324,8 @@ namespace Staking_Claims
 
         private void setTutorial()
         {
-            int gamesPlayed = 0;
-
             Android.Content.ISharedPreferences pref = Microsoft.Xna.Framework.Game.Activity.GetSharedPreferences("Staking Claims", Android.Content.FileCreationMode.Private);
-            gamesPlayed = pref.GetInt("gamesPlayed", 0);
+            int gamesPlayed = pref.GetInt("gamesPlayed", 0);
 
             // The tutorial is shown only when no game has been counted yet.
             if (gamesPlayed == 0)
@@ -538,7 +536,6 @@ namespace Staking_Claims
         private void setButton(GTButton p_button, string p_norm,string p_active,Vector3 p_position, ButtonEventHandler p_evt)
         {
             p_button.SetImage(m_content.Load<Texture2D>(p_norm), GTButton.ButtonState.Normal);
-            p_button.SetImage(m_content.Load<Texture2D>(p_active), GTButton.ButtonState.Active);
             p_button.SetImage(m_content.Load<Texture2D>(p_active), GTButton.ButtonState.Active);
             p_button.Width = m_content.Load<Texture2D>(p_active).Width;
             p_button.Enabled = true;
@@ -838,7 +835,7 @@ namespace Staking_Claims
                         SCAudioManager.StopMusic();
                         SCAudioManager.playEffect("robin_positive_banjo_01");
 
-                        Dictionary<String, String> eventParams = new System.Collections.Generic.Dictionary<String, String>();
+                        Dictionary<String, String> eventParams = new Dictionary<String, String>();
                         eventParams["AI Level"] = players[1].IsHuman() == false ? SCAI.difficulty.ToString() : "Human"; 
                         eventParams["P1 Score"] = players[0].m_score.ToString();
                         eventParams["P1 Gold"] = players[0].m_gold.ToString();

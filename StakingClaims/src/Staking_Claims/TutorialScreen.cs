@@ -24,7 +24,7 @@ namespace Staking_Claims
         {
             set
             {
-                m_isActive = value != null ? true : false;
+                m_isActive = value != null;
                 base.Parent = value;
             }
         }
