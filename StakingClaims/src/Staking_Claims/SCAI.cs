@@ -15,10 +15,10 @@ namespace Staking_Claims
     /// </summary>
     class SCAI
     {
-		public static int EASY = 0;
-		public static int MEDIUM = 1;
-		public static int HARD = 2;
-		public static int BRUTAL = 3;
+		public const int EASY = 0;
+		public const int MEDIUM = 1;
+		public const int HARD = 2;
+		public const int BRUTAL = 3;
 
 		private float tick;
 
@@ -59,16 +59,16 @@ namespace Staking_Claims
 				// Mistake chance by level: EASY 0.8, MEDIUM 0.4, HARD 0.1, BRUTAL 0. Any other
 				// value keeps the previous chance.
 				switch (difficulty) {
-				case 0:
+				case EASY:
 					m_chanceToFail = 0.8f;
 					break;
-				case 1:
+				case MEDIUM:
 					m_chanceToFail = 0.4f;
 					break;
-				case 2:
+				case HARD:
 					m_chanceToFail = 0.1f;
 					break;
-				case 3:
+				case BRUTAL:
 					m_chanceToFail = 0.0f;
 					break;
 				}

@@ -227,12 +227,12 @@ namespace Staking_Claims
                 }
                 else
                 {
-                    l_overWriteLevel |= 1;
+                    l_overWriteLevel |= SCSquare.BORDER_LEFT;
                 }
             }
             else
             {
-                l_overWriteLevel |= 1;
+                l_overWriteLevel |= SCSquare.BORDER_LEFT;
                 //border
             }
 
@@ -245,12 +245,12 @@ namespace Staking_Claims
                 }
                 else
                 {
-                    l_overWriteLevel |= 2;
+                    l_overWriteLevel |= SCSquare.BORDER_RIGHT;
                 }
             }
             else
             {
-                l_overWriteLevel |= 2;
+                l_overWriteLevel |= SCSquare.BORDER_RIGHT;
                 //border
             }
             
@@ -263,12 +263,12 @@ namespace Staking_Claims
                 }
                 else
                 {
-                    l_overWriteLevel |= 4;
+                    l_overWriteLevel |= SCSquare.BORDER_TOP;
                 }
             }
             else
             {
-                l_overWriteLevel |= 4;
+                l_overWriteLevel |= SCSquare.BORDER_TOP;
                 //border
             }
             
@@ -281,24 +281,24 @@ namespace Staking_Claims
                 }
                 else
                 {
-                    l_overWriteLevel |= 8;
+                    l_overWriteLevel |= SCSquare.BORDER_BOTTOM;
                 }
             }
             else
             {
-                l_overWriteLevel |= 8;
+                l_overWriteLevel |= SCSquare.BORDER_BOTTOM;
                 //border
             }
         }
 
         /// <summary>
-        /// Picks a blocker image: 1 is a single block, and 0, 2, 3 and 4 are used for joined blocks
-        /// merged with the neighbours above and to the left.
+        /// Picks a blocker image: BLOCK_1x1 is a single block; BLOCK_1x2, BLOCK_2x1 and BLOCK_2x2 join
+        /// it with the neighbours above and to the left, whose other squares get BLOCK_0 (no image).
         /// </summary>
         private void LinkBlockerSquare(SCSquare p_currentSquare, int p_x, int p_y)
         {
             // by default, the square gets the single block image
-            p_currentSquare.SetBlockImage(1);
+            p_currentSquare.SetBlockImage(SCSquare.BLOCK_1x1);
 
             // check above
             if (p_y != 0)
@@ -308,70 +308,70 @@ namespace Staking_Claims
                 // not 0.
                 SCSquare l_left = m_squares[(p_y) * m_squaresX + (p_x - 1)];
 
-                if (p_x != 0 && l_above.IsBlocker() && l_above.BlockType == 1 && l_left.IsBlocker() && l_left.BlockType != 3)
+                if (p_x != 0 && l_above.IsBlocker() && l_above.BlockType == SCSquare.BLOCK_1x1 && l_left.IsBlocker() && l_left.BlockType != SCSquare.BLOCK_2x1)
                 {
-                    l_above.SetBlockImage(2);
+                    l_above.SetBlockImage(SCSquare.BLOCK_1x2);
 
-                    p_currentSquare.SetBlockImage(0);
+                    p_currentSquare.SetBlockImage(SCSquare.BLOCK_0);
 
                     if(p_x != 0)
                     {
                         SCSquare l_leftTop = m_squares[(p_y - 1) * m_squaresX + (p_x - 1)];
-                        if(l_left.IsBlocker() && l_left.BlockType == 0 && l_leftTop.BlockType == 2
+                        if(l_left.IsBlocker() && l_left.BlockType == SCSquare.BLOCK_0 && l_leftTop.BlockType == SCSquare.BLOCK_1x2
                             || l_left.IsBlocker() && l_leftTop.IsBlocker() && l_above.IsBlocker())
                         {
-                            p_currentSquare.SetBlockImage(0);
-                            l_above.SetBlockImage(0);
-                            l_left.SetBlockImage(0);
-                            l_leftTop.SetBlockImage(4);
+                            p_currentSquare.SetBlockImage(SCSquare.BLOCK_0);
+                            l_above.SetBlockImage(SCSquare.BLOCK_0);
+                            l_left.SetBlockImage(SCSquare.BLOCK_0);
+                            l_leftTop.SetBlockImage(SCSquare.BLOCK_2x2);
 
                             // squares that were part of a previous double size block are reset to the single image
                             if(p_x > 1)
                             {
                                 SCSquare l_leftLeft = m_squares[p_y * m_squaresX + (p_x - 2)];
-                                if(l_leftLeft.BlockType == 3 || l_leftLeft.BlockType == 4)
+                                if(l_leftLeft.BlockType == SCSquare.BLOCK_2x1 || l_leftLeft.BlockType == SCSquare.BLOCK_2x2)
                                 {
-                                    l_leftLeft.SetBlockImage(1);
+                                    l_leftLeft.SetBlockImage(SCSquare.BLOCK_1x1);
                                 }
                             }
 
                             if((p_y - 2)*m_squaresX + p_x > 0)
                             {
                                 SCSquare l_topTop = m_squares[(p_y - 2) * m_squaresX + p_x];
-                                if(l_topTop.BlockType == 2 || l_topTop.BlockType == 4)
+                                if(l_topTop.BlockType == SCSquare.BLOCK_1x2 || l_topTop.BlockType == SCSquare.BLOCK_2x2)
                                 {
-                                    l_topTop.SetBlockImage(1);
+                                    l_topTop.SetBlockImage(SCSquare.BLOCK_1x1);
                                 }
                             }
 
                             if((p_y - 2) * m_squaresX + (p_x - 1) >= 0)
                             {
                                 SCSquare l_topLeft = m_squares[(p_y - 2) * m_squaresX + (p_x - 1)];
-                                if(l_topLeft.BlockType == 2 || l_topLeft.BlockType == 4)
+                                if(l_topLeft.BlockType == SCSquare.BLOCK_1x2 || l_topLeft.BlockType == SCSquare.BLOCK_2x2)
                                 {
-                                    l_topLeft.SetBlockImage(1);
+                                    l_topLeft.SetBlockImage(SCSquare.BLOCK_1x1);
                                 }
                             }
 
                             if(p_x > 1)
                             {
                                 SCSquare l_leftLeft = m_squares[(p_y - 1) * m_squaresX + (p_x - 2)];
-                                if(l_leftLeft.BlockType == 3 || l_leftLeft.BlockType == 4)
+                                if(l_leftLeft.BlockType == SCSquare.BLOCK_2x1 || l_leftLeft.BlockType == SCSquare.BLOCK_2x2)
                                 {
-                                    l_leftLeft.SetBlockImage(1);
+                                    l_leftLeft.SetBlockImage(SCSquare.BLOCK_1x1);
                                 }
                             }
                             
                             
                         }
-                        else if(l_left.IsBlocker() && l_left.BlockType == 1)
+                        else if(l_left.IsBlocker() && l_left.BlockType == SCSquare.BLOCK_1x1)
                         {
-                            if(l_above.IsBlocker() &&l_above.BlockType == 2)
-                                l_above.SetBlockImage(0);
+                            if(l_above.IsBlocker() &&l_above.BlockType == SCSquare.BLOCK_1x2)
+                                l_above.SetBlockImage(SCSquare.BLOCK_0);
 
-                            l_left.SetBlockImage(3);
+                            l_left.SetBlockImage(SCSquare.BLOCK_2x1);
 
-                            p_currentSquare.SetBlockImage(0); 
+                            p_currentSquare.SetBlockImage(SCSquare.BLOCK_0); 
                         }
                     }
                 }

@@ -40,15 +40,14 @@ namespace Staking_Claims
 
         private static bool getBool(String ID) 
         {
-            // Mode 0 is a private preferences file named "Staking Claims", shared by reads and
-            // writes.
-            ISharedPreferences myPrefs = Microsoft.Xna.Framework.Game.Activity.GetSharedPreferences("Staking Claims", 0);
+            // A private preferences file named "Staking Claims", shared by reads and writes.
+            ISharedPreferences myPrefs = Microsoft.Xna.Framework.Game.Activity.GetSharedPreferences("Staking Claims", FileCreationMode.Private);
             return myPrefs.GetBoolean(ID, true);
         }
 
         private static void saveBool(bool p_bool, String ID)
         {
-            ISharedPreferences myPrefs = Microsoft.Xna.Framework.Game.Activity.GetSharedPreferences("Staking Claims", 0);
+            ISharedPreferences myPrefs = Microsoft.Xna.Framework.Game.Activity.GetSharedPreferences("Staking Claims", FileCreationMode.Private);
             ISharedPreferencesEditor prefEditor = myPrefs.Edit();
             prefEditor.PutBoolean(ID, p_bool);
             // Commit writes to storage synchronously before returning.
