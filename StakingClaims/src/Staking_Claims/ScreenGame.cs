@@ -530,8 +530,7 @@ namespace Staking_Claims
 
         #region LoadInterface
         /// <summary>
-        /// Active and Down share one texture. The button's size is taken from that texture, not
-        /// from the normal one.
+        /// The button's size is taken from the active texture, not from the normal one.
         /// </summary>
         private void setButton(GTButton p_button, string p_norm,string p_active,Vector3 p_position, ButtonEventHandler p_evt)
         {
